@@ -1,0 +1,6 @@
+using System;
+
+namespace FDLog.Entities
+{
+    public delegate void LogTotalEventHandler(EventArgs e);
+}

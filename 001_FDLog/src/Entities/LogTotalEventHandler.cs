@@ -1,0 +1,9 @@
+/*
+ * Declares a total-changed handler that, unlike the others, receives no sender.
+ */
+using System;
+
+namespace FDLog.Entities
+{
+    public delegate void LogTotalEventHandler(EventArgs e);
+}

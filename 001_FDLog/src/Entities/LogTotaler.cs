@@ -1,0 +1,231 @@
+using System.Collections.Generic;
+using Hamradio.Enums;
+using FDLog.Events;
+using FDLog.Interfaces;
+
+namespace FDLog.Entities
+{
+    public class LogTotaler : ILogTotaler
+    {
+        private KeyValuePair<BandType, ModeGroup> m_kvp;
+        private Dictionary<object, int> m_DictionaryPoint = new Dictionary<object, int>();
+        private Dictionary<object, int> m_DictionaryMultiplier = new Dictionary<object, int>();
+
+        public event LogTotalEventHandler LogTotalEvent; // declare the event
+
+        public LogTotaler()
+        {
+        }
+        public void Init()
+        {            
+            Clear();
+            foreach (var modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
+            {
+                AddToDictionary(BandType.Band160, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.Band80, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.Band40, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.Band20, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.Band10, (ModeGroup)modeGroup);
+            }
+        }
+        private void AddToDictionary(BandType band, ModeGroup mode)
+        {
+            m_kvp = new KeyValuePair<BandType, ModeGroup>(band, mode);
+            m_DictionaryPoint.Add(m_kvp, 0);
+            m_DictionaryMultiplier.Add(m_kvp, 0);
+            OnLogTotal(new System.EventArgs());
+        }
+        public void OnLogTotal(System.EventArgs e)
+        {
+            LogTotalEvent?.Invoke(e);
+        }
+
+        void Clear()
+        {
+            m_DictionaryPoint.Clear();
+            m_DictionaryMultiplier.Clear();
+        }
+        /// <summary>
+        /// Funktion n√•r et QSO skal tilf√łjes
+        /// </summary>
+        /// <param name="qso">Indtastet QSO</param>
+        public void Add(IQSO qso)
+        {
+            Add(qso.Band, qso.ModeGroup, qso.Point, qso.ErMultiplier);
+        }
+
+        /// <summary>
+        /// Funktion n√•r et QSO skal tilf√łjes
+        /// </summary>
+        /// <param name="band">B√•nd</param>
+        /// <param name="modegroup">ModeGroup</param>
+        /// <param name="point">Point of QSO</param>
+        /// <param name="multiplier">True hvis der er en multipier for QSO</param>
+        public void Add(BandType band, ModeGroup modegroup, int point, bool multiplier)
+        {
+            m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modegroup);
+
+            if (!m_DictionaryPoint.ContainsKey(m_kvp))
+            {
+            }
+            else
+            {
+                m_DictionaryPoint[m_kvp] += point;
+                if (multiplier)
+                {
+                    m_DictionaryMultiplier[m_kvp]++;
+                }
+            }
+        }
+        /// <summary>
+        /// Funktion til at hente antal point for et angivet b√•nd og mode
+        /// </summary>
+        /// <param name="band">B√•nd</param>
+        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <returns>Antal point</returns>
+        public int GetBandModePoints(BandType band, ModeGroup modeGroup)
+        {
+            if (m_DictionaryPoint.Count == 0)
+            {
+                return 0;
+            }
+            else
+            {
+                int points = 0;
+                m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
+                if (!m_DictionaryPoint.ContainsKey(m_kvp))
+                {
+                    return 0;
+                }
+                else
+                {
+                    points = m_DictionaryPoint[m_kvp];
+                    return points;
+                }
+            }
+        }
+        /// <summary>
+        /// Funktion til at hente antal multipliers for et angivet b√•nd og mode
+        /// </summary>
+        /// <param name="band">B√•nd</param>
+        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <returns>Antal multipliers</returns>
+        public int GetBandModeMultipliers(BandType band, ModeGroup modeGroup)
+        {
+            if (m_DictionaryMultiplier.Count == 0)
+            {
+                return 0;
+            }
+            else
+            {
+                int multipliers = 0;
+                m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
+                if (!m_DictionaryMultiplier.ContainsKey(m_kvp))
+                {
+                    return 0;
+                }
+                else
+                {
+                    multipliers = m_DictionaryMultiplier[m_kvp];
+                    return multipliers;
+                }
+            }
+        }
+        /// <summary>
+        /// Funktion til at hente antal point p√• tvers slagene for et bestemt b√•nd og et bestemt mode
+        /// </summary>
+        /// <param name="band">B√•nd</param>
+        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <returns>Totalsum for points * multipliers</returns>
+        public int GetBandModeTotal(BandType band, ModeGroup modeGroup)
+        {
+            if (m_DictionaryPoint.Count == 0)
+            {
+                return 0;
+            }
+            else if (m_DictionaryMultiplier.Count == 0)
+            {
+                return 0;
+            }
+            else
+            {
+                int total = 0;
+                m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
+                total = m_DictionaryPoint[m_kvp] * m_DictionaryMultiplier[m_kvp];
+                return total;
+            }
+        }
+        /// <summary>
+        /// Funktion til at hente antal points multipliceret p√• tvers af m√łdegrupperne i et bestemt b√•nd
+        /// </summary>
+        /// <param name="band">B√•nd</param>
+        /// <returns>Alle points for alle m√łdegrupper * alle multipliers for alle m√łdegrupper</returns>
+        public int GetBandTotal(BandType band)
+        {
+            int totalSum = 0;
+            foreach (ModeGroup modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
+            {
+                totalSum += GetBandModeTotal(band, modeGroup);
+            }
+
+            return totalSum;
+        }
+        /// <summary>
+        /// Funktion til at hente antal point p√• tvers af alle b√•nd og alle m√łder
+        /// </summary>
+        /// <returns>Antal point</returns>
+        public int GetAllBandsTotalPoints()
+        {
+            int totalPoint = 0;
+            foreach (BandType band in BandList.bandTypeList)
+            {
+                foreach (ModeGroup modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
+                {
+                    totalPoint += GetBandModePoints(band, modeGroup);
+                }
+            }
+
+            return totalPoint;
+        }
+
+        /// <summary>
+        /// Funktion til at hente antal multipliers på tværs af alle bånd og mødegrupperne CW, Phone og Digi
+        /// </summary>
+        /// <returns>Antal multipliers</returns>
+        public int GetAllBandsTotalMultipliers()
+        {
+            int totalMultiplier = 0;
+            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.CW);
+
+            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.Phone);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.Phone);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.Phone);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.Phone);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.Phone);
+
+            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.Digi);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.Digi);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.Digi);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.Digi);
+            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.Digi);
+            return totalMultiplier;
+        }
+
+        /// <summary>
+        /// Funktion til at hente totalsum for point * multipliers p√• tv√¶rs af b√•nd og m√łde
+        /// </summary>
+        /// <returns>Totalsum for point * multipliers</returns>
+        public int GetTotalSum()
+        {
+            int sum = 0;
+            int points = GetAllBandsTotalPoints();
+            int multipliers = GetAllBandsTotalMultipliers();
+            sum = points * multipliers;
+            return sum;
+        }
+    }
+}

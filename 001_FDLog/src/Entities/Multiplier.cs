@@ -1,0 +1,10 @@
+namespace FDLog.Entities
+{
+    public class Multiplier
+    {
+        public Multiplier()
+        {
+
+        }
+    }
+}

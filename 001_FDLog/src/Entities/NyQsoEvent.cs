@@ -1,0 +1,4 @@
+namespace FDLog.Entities
+{
+    public delegate void NyQsoHandler(object sender, NyQsoEventArgs e);
+}

@@ -1,0 +1,6 @@
+using FDLog.Entities;
+
+namespace FDLog.Entities
+{
+    public delegate void WorkedEDRKlubChangedHandler(object sender, EDRKlubEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace FDLog.Enums
+{
+    public enum eKlasse
+    {
+        A,
+        B,
+        C,
+    }
+}

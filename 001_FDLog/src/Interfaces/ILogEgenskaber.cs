@@ -1,0 +1,19 @@
+/*
+ * Declares the log file header, the own call sign and revision, read from and written to a file
+ * stream.
+ */
+using Hamradio.Interfaces;
+using System.IO;
+
+namespace FDLog.Interfaces
+{
+    public interface ILogEgenskaber
+    {
+        ICallsign Callsign { get; set; }
+        string Revision { get; set; }
+
+        bool ReadLogHeader(StreamReader sr);
+
+        void WriteLogHeader(StreamWriter sw);
+    }
+}

@@ -1,0 +1,11 @@
+using Hamradio.Enums;
+
+namespace FDLog.Interfaces
+{
+    public interface IQsoHeader
+    {
+        BandType band { get; set; }
+        ModeGroup modeGroup { get; set; }
+        string strippedCall{ get; set;}
+    }
+}

@@ -1,0 +1,3 @@
+namespace Hamradio.Enums {
+    public enum ModeGroup { SSB, CW, DIGI }
+}
