@@ -49,7 +49,7 @@ namespace FDLog
                 return ModeGroup.CW;
             } else if (mode == ModeType.SSB)
             {
-                return ModeGroup.PHONE;
+                return ModeGroup.SSB;
             }
             else
             {

@@ -7,7 +7,7 @@ namespace FDLog
 {
     public partial class ucBandMode : UserControl
     {
-        private BandMode m_bandMode = null;
+        private BandMode m_bandMode = new BandMode();
 
         public ucBandMode()
         {
@@ -16,42 +16,46 @@ namespace FDLog
 
         private void ucBandMode_Load(object sender, EventArgs e)
         {
-            m_bandMode = new BandMode();
+        }
+
+        public BandMode BandMode
+        {
+            get { return m_bandMode; }
         }
 
         public BandType Band
         {
             get
             {
-                BandType bandType = BandType.Band10m;
-                if (radioButton10m.Checked) bandType = BandType.Band10m;
-                if (radioButton15m.Checked) bandType = BandType.Band15m;
-                if (radioButton20m.Checked) bandType = BandType.Band20m;
-                if (radioButton40m.Checked) bandType = BandType.Band40m;
-                if (radioButton80m.Checked) bandType = BandType.Band80m;
+                BandType bandType = BandType.b10m;
+                if (radioButton10m.Checked) bandType = BandType.b10m;
+                if (radioButton15m.Checked) bandType = BandType.b15m;
+                if (radioButton20m.Checked) bandType = BandType.b20m;
+                if (radioButton40m.Checked) bandType = BandType.b40m;
+                if (radioButton80m.Checked) bandType = BandType.b80m;
                 return bandType;
             }
             set
             {
                 switch (value)
                 {
-                    case BandType.Band10m:
+                    case BandType.b10m:
                         radioButton10m.Checked = true;
                         radioButton10m.Focus();
                         break;
-                    case BandType.Band15m:
+                    case BandType.b15m:
                         radioButton15m.Checked = true;
                         radioButton15m.Focus();
                         break;
-                    case BandType.Band20m:
+                    case BandType.b20m:
                         radioButton20m.Checked = true;
                         radioButton20m.Focus();
                         break;
-                    case BandType.Band40m:
+                    case BandType.b40m:
                         radioButton40m.Checked = true;
                         radioButton40m.Focus();
                         break;
-                    case BandType.Band80m:
+                    case BandType.b80m:
                         radioButton80m.Checked = true;
                         radioButton80m.Focus();
                         break;
@@ -64,9 +68,9 @@ namespace FDLog
             get
             {
                 if (radioButtonCW.Checked || radioButtonHELL.Checked || radioButtonPSK.Checked || radioButtonRTTY.Checked)
-                    return ModeGroup.Ciffer;
+                    return ModeGroup.CW;
                 else
-                    return ModeGroup.Phone;
+                    return ModeGroup.SSB;
             }
         }
 
@@ -74,10 +78,10 @@ namespace FDLog
         {
             get
             {
-                ModeType mode = ModeType.Missing;
+                ModeType mode = ModeType.UNKNOWN;
                 if (radioButtonCW.Checked) mode = ModeType.CW;
                 if (radioButtonSSB.Checked) mode = ModeType.SSB;
-                if (radioButtonPSK.Checked) mode = ModeType.PSK;
+                if (radioButtonPSK.Checked) mode = ModeType.PSK31;
                 if (radioButtonRTTY.Checked) mode = ModeType.RTTY;
                 if (radioButtonHELL.Checked) mode = ModeType.HELL;
                 return mode;
@@ -100,9 +104,9 @@ namespace FDLog
                         radioButtonHELL.Checked = true;
                         radioButtonHELL.Focus();
                         break;
-                    case ModeType.Missing:
+                    case ModeType.UNKNOWN:
                         break;
-                    case ModeType.PSK:
+                    case ModeType.PSK31:
                         radioButtonPSK.Checked = true;
                         radioButtonPSK.Focus();
                         break;

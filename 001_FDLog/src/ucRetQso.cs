@@ -1,12 +1,7 @@
-using CTYLib;
-using Dapper;
 using FDLog;
 using Hamradio;
 using Hamradio.Enums;
-using ContestCw;
 using System;
-using System.Data.SqlClient;
-using System.Data.SQLite;
 using System.Resources;
 using System.Windows.Forms;
 

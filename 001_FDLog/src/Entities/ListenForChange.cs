@@ -20,7 +20,7 @@ namespace FDLog.Entities
     }
     public static class BandList
     {
-        public static List<Hamradio.Enums.BandType> bandTypeList = new List<Hamradio.Enums.BandType> { Hamradio.Enums.BandType.B80m, Hamradio.Enums.BandType.B40m, Hamradio.Enums.BandType.B20m, Hamradio.Enums.BandType.B15m, Hamradio.Enums.BandType.B10m };
+        public static List<Hamradio.Enums.BandType> bandTypeList = new List<Hamradio.Enums.BandType> { Hamradio.Enums.BandType.b80m, Hamradio.Enums.BandType.b40m, Hamradio.Enums.BandType.b20m, Hamradio.Enums.BandType.b15m, Hamradio.Enums.BandType.b10m };
     }
 
     /// <summary>Used to receive messages from

@@ -7,13 +7,10 @@ using System.Linq;
 using System;
 using System.Windows.Forms;
 using System.IO;
-using FDLog.Classes;
 using FDLog.Entities;
-using FDLog.Forms;
 using FDLog.Interfaces;
 using CTY.Interfaces;
 using System.Drawing.Printing;
-using Hamradio.Classes;
 using FDLog.Enums;
 
 namespace FDLog.Entities
@@ -218,9 +215,9 @@ namespace FDLog.Entities
 
 		/// <summary>
 		/// Tilføjer en liste af qso's til fildataene. Hvis flaget importerDublet er sat, tilføjes alle qsos også dem der er markeret som dubletter.
-		/// Ellers springes disse over
+		/// Ellers springes disse over. Er opdaterSendtNr sat, får hver qso loggens næste nr på båndet og i modegruppen.
 		/// </summary>
-		public void AddRange(IList<IQSO> listQSO, bool importerDublet)
+		public void AddRange(IList<IQSO> listQSO, bool importerDublet, bool opdaterSendtNr = false)
         {
             SaveQsos = false;
             foreach (IQSO qso in listQSO)
@@ -231,6 +228,7 @@ namespace FDLog.Entities
                 }
                 else
                 {
+                    if (opdaterSendtNr) qso.SendtNr = GetLastQsoNr(qso.Band, qso.ModeGroup) + 1;
                     Add(qso);
                 }
             }
@@ -312,6 +310,23 @@ namespace FDLog.Entities
             {
                 yield return qso;
             }
+        }
+
+        /// <summary>
+        /// Alle qso'er sorteret efter tidspunkt
+        /// </summary>
+        public IEnumerable<IQSO> GetAllQSOsSorted()
+        {
+            return m_logList.OrderBy(x => x.UTC);
+        }
+
+        /// <summary>
+        /// Antal qso'er, sum af point og antal multipliers på båndet i modegruppen
+        /// </summary>
+        public (int, int, int) SumLog(BandType band, ModeGroup group)
+        {
+            List<IQSO> qsos = m_logList.Where(x => x.Band == band && x.ModeGroup == group).ToList();
+            return (qsos.Count, qsos.Sum(x => x.Point), qsos.Count(x => x.ErMultiplier));
         }
 
         public void Clear()
@@ -446,6 +461,8 @@ namespace FDLog.Entities
 						return false;
                     }
 
+                    // Qso'erne er allerede i filen og må ikke skrives igen
+                    SaveQsos = false;
                     while (!sr.EndOfStream)
 					{
 						s = sr.ReadLine();
@@ -463,7 +480,9 @@ namespace FDLog.Entities
 				finally
 				{
 					sr.Close();
+					SaveQsos = true;
 				}
+				ShowTotaler();
 				return true;
 			}
 		}

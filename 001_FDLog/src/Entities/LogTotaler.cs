@@ -21,11 +21,11 @@ namespace FDLog.Entities
             Clear();
             foreach (var modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
             {
-                AddToDictionary(BandType.Band160, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.Band80, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.Band40, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.Band20, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.Band10, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b15m, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b80m, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b40m, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b20m, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b10m, (ModeGroup)modeGroup);
             }
         }
         private void AddToDictionary(BandType band, ModeGroup mode)
@@ -195,23 +195,23 @@ namespace FDLog.Entities
         public int GetAllBandsTotalMultipliers()
         {
             int totalMultiplier = 0;
-            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.CW);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.CW);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.CW);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.CW);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.b15m, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.b80m, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.b40m, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.b20m, ModeGroup.CW);
+            totalMultiplier += GetBandModeMultipliers(BandType.b10m, ModeGroup.CW);
 
-            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.Phone);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.Phone);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.Phone);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.Phone);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.Phone);
+            totalMultiplier += GetBandModeMultipliers(BandType.b15m, ModeGroup.SSB);
+            totalMultiplier += GetBandModeMultipliers(BandType.b80m, ModeGroup.SSB);
+            totalMultiplier += GetBandModeMultipliers(BandType.b40m, ModeGroup.SSB);
+            totalMultiplier += GetBandModeMultipliers(BandType.b20m, ModeGroup.SSB);
+            totalMultiplier += GetBandModeMultipliers(BandType.b10m, ModeGroup.SSB);
 
-            totalMultiplier += GetBandModeMultipliers(BandType.Band160, ModeGroup.Digi);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band80, ModeGroup.Digi);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band40, ModeGroup.Digi);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band20, ModeGroup.Digi);
-            totalMultiplier += GetBandModeMultipliers(BandType.Band10, ModeGroup.Digi);
+            totalMultiplier += GetBandModeMultipliers(BandType.b15m, ModeGroup.DIGI);
+            totalMultiplier += GetBandModeMultipliers(BandType.b80m, ModeGroup.DIGI);
+            totalMultiplier += GetBandModeMultipliers(BandType.b40m, ModeGroup.DIGI);
+            totalMultiplier += GetBandModeMultipliers(BandType.b20m, ModeGroup.DIGI);
+            totalMultiplier += GetBandModeMultipliers(BandType.b10m, ModeGroup.DIGI);
             return totalMultiplier;
         }
 

@@ -26,8 +26,8 @@ namespace FDLog.Entities
         /// Default bands and mode groups shared by every instance. Each band/mode pair becomes one
         /// dictionary key, so the defaults give 5 × 3 = 15 lists.
         /// </summary>
-        private static List<BandType> bands = new List<BandType> { BandType.b1_8, BandType.b3_5, BandType.b7, BandType.b14, BandType.b21 };
-        private static List<ModeGroup> modes = new List<ModeGroup> { ModeGroup.CW, ModeGroup.Phone, ModeGroup.Digi };
+        private static List<BandType> bands = new List<BandType> { BandType.b80m, BandType.b40m, BandType.b20m, BandType.b15m, BandType.b10m };
+        private static List<ModeGroup> modes = new List<ModeGroup> { ModeGroup.CW, ModeGroup.SSB, ModeGroup.DIGI };
 
         /// <summary>
         /// Key is the (band, mode group) pair; value is that pair's distinct main prefixes, kept in
@@ -37,8 +37,8 @@ namespace FDLog.Entities
         m_multiplierList = null;
 
         /// <summary>
-        /// Holds the last key touched while building. With the default lists it ends as (b21,
-        /// Digi), the last pair the sort step visits.
+        /// Holds the last key touched while building. With the default lists it ends as (b10m,
+        /// DIGI), the last pair the sort step visits.
         /// </summary>
         private KeyValuePair<BandType, ModeGroup> m_kvp;
 

@@ -198,9 +198,14 @@ namespace FDLog.Entities
                 string sendtRST = ahr.Fields["rst_sent"];
                 // For these modes the record's report is replaced by 599, and the same is done for
                 // the received report below.
-                if (m_mode == ModeType.cw || m_mode == ModeType.qrs || m_mode == ModeType.tor)
+                if (m_mode == ModeType.CW || m_mode == ModeType.qrs || m_mode == ModeType.tor)
                 {
                     sendtRST = "599";
+                }
+                // FT8 and FT4 give the report in dB, converted to the RST it corresponds to.
+                if (m_mode == ModeType.FT8 || m_mode == ModeType.FT4)
+                {
+                    sendtRST = Utils.Ft8ToRst(sendtRST);
                 }
                 RST rstSendt = new RST(sendtRST, Mode);
                 // An invalid report is dropped, leaving the default RST that Init created for this
@@ -211,9 +216,14 @@ namespace FDLog.Entities
                 }
 
                 string modtRST = ahr.Fields["rst_rcvd"];
-                if (m_mode == ModeType.cw || m_mode == ModeType.qrs || m_mode == ModeType.tor)
+                if (m_mode == ModeType.CW || m_mode == ModeType.qrs || m_mode == ModeType.tor)
                 {
                     modtRST = "599";
+                }
+                // FT8 and FT4 give the report in dB, converted to the RST it corresponds to.
+                if (m_mode == ModeType.FT8 || m_mode == ModeType.FT4)
+                {
+                    modtRST = Utils.Ft8ToRst(modtRST);
                 }
                 RST rstModt = new RST(modtRST, Mode);
                 if (rstModt.ErValid())

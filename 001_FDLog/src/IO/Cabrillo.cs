@@ -145,7 +145,7 @@ namespace FDLog.IO
             sb.Append("QSO: ");
             // The frequency column is the band's kHz value from Utils.GetkHz, right-aligned in
             // five characters.
-            sb.Append(Utils.GetkHz(qso.Band).ToString().PadLeft(5));
+            sb.Append(Hamradio.Common.Utils.GetkHz(qso.Band).ToString().PadLeft(5));
             sb.Append(" ");
             sb.Append(ModeToCabrillo(qso.Mode));
             sb.Append(" ");
@@ -179,7 +179,7 @@ namespace FDLog.IO
             // modes give "??".
             switch(mode)
             {
-                case ModeType.ModeUndefined:
+                case ModeType.UNKNOWN:
                     return "??";
                 case ModeType.CW:
                     return "CW";
@@ -187,7 +187,7 @@ namespace FDLog.IO
                     return "PH";
                 case ModeType.FM:
                     return "FM";
-                case ModeType.PSK:
+                case ModeType.PSK31:
                     return "P3";
                 case ModeType.RTTY:
                     return "RY";
@@ -195,7 +195,7 @@ namespace FDLog.IO
                     return "HL";
                 case ModeType.AM:
                     return "AM";
-                case ModeType.DIG:
+                case ModeType.DIGI:
                     return "DG";
                 case ModeType.FSK441:
                     return "F8";
@@ -213,11 +213,11 @@ namespace FDLog.IO
             // not listed gives an empty string.
             switch(modeGroup)
             {
-                case ModeGroup.Phone:
+                case ModeGroup.SSB:
                     return "PH";
                 case ModeGroup.CW:
                     return "CW";
-                case ModeGroup.RTTY:
+                case ModeGroup.DIGI:
                     return "DG";
                 default:
                     return string.Empty;
@@ -328,7 +328,7 @@ namespace FDLog.IO
             }
             else if (mo == "DG")
             {
-                return ModeType.DIG;
+                return ModeType.DIGI;
             }
             else if (mo == "RY")
             {
@@ -348,7 +348,7 @@ namespace FDLog.IO
             }
             else if (mo == "P3")
             {
-                return ModeType.PSK;
+                return ModeType.PSK31;
             }
             else if (mo == "F8")
             {
@@ -360,7 +360,7 @@ namespace FDLog.IO
             }
             else
             {
-                return ModeType.ModeUndefined;
+                return ModeType.UNKNOWN;
             }
         }
         /// <summary>
@@ -412,7 +412,7 @@ namespace FDLog.IO
             }
             else
             {
-                return BandType.BandUndefined;
+                return BandType.UNKNOWN;
             }
         }
     }

@@ -90,7 +90,7 @@ namespace FDLog.IO
                     sb.Append(string.Format("<a href=\"#{0}{1}\"> {2} {3}</a>, ", s(bt), mt, s(bt), mt));
                     // The newline only breaks the HTML source after each band's Digi link; inside
                     // the paragraph a browser renders it as a space.
-                    if (mt == ModeGroup.Digi)
+                    if (mt == ModeGroup.DIGI)
                     {
                         sb.AppendLine();
                     }

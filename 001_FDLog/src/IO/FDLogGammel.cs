@@ -77,7 +77,7 @@ namespace FDLog.IO
             q.Mode = (Hamradio.Enums.ModeType)Enum.Parse(typeof(Hamradio.Enums.ModeType), Mode);
             // ModeGroup is read after Mode is set: any mode in the Digi group is stored as DIGI,
             // and both reports are then built with that mode.
-            if (q.ModeGroup == Hamradio.Enums.ModeGroup.Digi) q.Mode = Hamradio.Enums.ModeType.DIGI;
+            if (q.ModeGroup == Hamradio.Enums.ModeGroup.DIGI) q.Mode = Hamradio.Enums.ModeType.DIGI;
             q.SendtRST = new Hamradio.RST(SendtRST, q.Mode);
             q.ModtRST = new Hamradio.RST(ModtRST, q.Mode);
             q.SendtNr = int.Parse(SendtNr);

@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using FDLog.Interfaces;
 
 namespace FDLog.IO
 {

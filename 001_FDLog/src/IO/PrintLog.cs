@@ -105,7 +105,7 @@ namespace FDLog.IO
             }
 
             // Log 
-            if (m_ePrintValg == ePrintValg.Ukendt || m_ePrintValg == ePrintValg.Log)
+            if (m_ePrintValg == ePrintValg.All || m_ePrintValg == ePrintValg.Log)
             {
                 if (m_eAktivPrintPart == eAktivPrintPart.Ukendt || m_eAktivPrintPart == eAktivPrintPart.Log)
                 {
@@ -118,7 +118,7 @@ namespace FDLog.IO
                 // everything, it is forced true and the state moves on. Returning here keeps the
                 // summary off the same page.
                 if (!e.HasMorePages &&
-                    m_ePrintValg == ePrintValg.Ukendt && m_eAktivPrintPart == eAktivPrintPart.Log)
+                    m_ePrintValg == ePrintValg.All && m_eAktivPrintPart == eAktivPrintPart.Log)
                 {
                     e.HasMorePages = true;
                     m_eAktivPrintPart = eAktivPrintPart.Summary; // Næste side
@@ -127,7 +127,7 @@ namespace FDLog.IO
             }
 
             // Summary
-            if ((m_ePrintValg == ePrintValg.Ukendt || m_ePrintValg == ePrintValg.Summary) &&
+            if ((m_ePrintValg == ePrintValg.All || m_ePrintValg == ePrintValg.Summary) &&
                 (m_eAktivPrintPart == eAktivPrintPart.Ukendt || m_eAktivPrintPart == eAktivPrintPart.Summary))
             {
                 // When only the summary is chosen, the state goes straight from Ukendt to Summary.
@@ -146,7 +146,7 @@ namespace FDLog.IO
                 // Same hand-off as after the log: the multiplier list starts on a fresh page on
                 // the next call.
                 if (!e.HasMorePages &&
-                    m_ePrintValg == ePrintValg.Ukendt && m_eAktivPrintPart == eAktivPrintPart.Summary)
+                    m_ePrintValg == ePrintValg.All && m_eAktivPrintPart == eAktivPrintPart.Summary)
                 {
                     e.HasMorePages = true;
                     m_eAktivPrintPart = eAktivPrintPart.MultiplierList; // Næste side
@@ -155,7 +155,7 @@ namespace FDLog.IO
             }
 
             // MultiplierList
-            if ((m_ePrintValg == ePrintValg.Ukendt || m_ePrintValg == ePrintValg.MultiplierList) &&
+            if ((m_ePrintValg == ePrintValg.All || m_ePrintValg == ePrintValg.MultiplierList) &&
                 (m_eAktivPrintPart == eAktivPrintPart.Ukendt || m_eAktivPrintPart == eAktivPrintPart.MultiplierList))
             {
                 if (m_eAktivPrintPart == eAktivPrintPart.Ukendt)

@@ -1,3 +1,3 @@
 namespace Hamradio.Enums {
-    public enum ModeType { UNKNOWN, CW, SSB, FM, PSK31, RTTY, HELL, AM, DIGI, FT8, FT4 }
+    public enum ModeType { UNKNOWN, CW, SSB, FM, PSK31, RTTY, HELL, AM, DIGI, FT8, FT4, qrs, tor, M2CW, FSK441 }
 }

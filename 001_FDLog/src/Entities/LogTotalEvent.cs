@@ -1,6 +1,0 @@
-using System;
-
-namespace FDLog.Entities
-{
-    public delegate void LogTotalEventHandler(EventArgs e);
-}

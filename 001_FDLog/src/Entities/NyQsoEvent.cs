@@ -1,4 +1,0 @@
-namespace FDLog.Entities
-{
-    public delegate void NyQsoHandler(object sender, NyQsoEventArgs e);
-}

@@ -1,6 +1,0 @@
-using FDLog.Entities;
-
-namespace FDLog.Entities
-{
-    public delegate void WorkedEDRKlubChangedHandler(object sender, EDRKlubEventArgs e);
-}

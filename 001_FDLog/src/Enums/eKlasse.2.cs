@@ -1,9 +1,0 @@
-namespace FDLog.Enums
-{
-    public enum eKlasse
-    {
-        A,
-        B,
-        C,
-    }
-}

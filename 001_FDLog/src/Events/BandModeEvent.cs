@@ -1,6 +1,0 @@
-using FDLog.Entities;
-
-namespace FDLog.Events
-{
-    public delegate void BandModeChangedHandler(object sender, BandModeEventArgs e);
-}

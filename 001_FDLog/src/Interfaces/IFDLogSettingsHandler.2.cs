@@ -1,8 +1,0 @@
-namespace FDLog.Interfaces
-{
-    public interface IFDLogSettingsHandler
-    {
-        IFDLogSettings Deserialize();
-        bool Serialize(IFDLogSettings m_FDLogSettings, ref string errorMessage);
-    }
-}
