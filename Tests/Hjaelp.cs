@@ -23,7 +23,7 @@ namespace FDLog.Tests
         public const string FilesDirectory = "FDLogTestFiles";
 
         /// <summary>
-        /// Tømmer files-mappen og lægger de leverede datafiler i den og i CTY's fælles mappe
+        /// Tømmer files-mappen og lægger alle de leverede filer i den og i CTY's fælles mappe
         /// (testværten starter ikke fra FDLog.exe's mappe, som programmet kopierer fra).
         /// </summary>
         public static void KlarFiler()
@@ -35,7 +35,8 @@ namespace FDLog.Tests
             string fra = AppDomain.CurrentDomain.BaseDirectory;
             if (Directory.Exists(FilesDirectory)) Directory.Delete(FilesDirectory, true);
             Directory.CreateDirectory(FilesDirectory);
-            foreach (string f in new[] { "FDLogSettings.xml", "edr.txt", "cty.dat", "startinfo.txt" })
+            foreach (string f in new[] { "FDLogSettings.xml", "edr.txt", "cty.dat", "startinfo.txt" }
+                .Concat(Directory.GetFiles(fra, "*.htm").Concat(Directory.GetFiles(fra, "*.jpg")).Select(Path.GetFileName)))
                 File.Copy(Path.Combine(fra, f), Path.Combine(FilesDirectory, f));
             string fælles = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "OZ1IVAs Hamradio Programs", "Hamradio");
             Directory.CreateDirectory(fælles);
@@ -44,19 +45,29 @@ namespace FDLog.Tests
         }
 
         /// <summary>
-        /// Kører handlingen og lukker de beskedbokse den viser; returnerer deres tekster.
+        /// Kører handlingen og lukker de beskedbokse den viser; returnerer deres tekster. En anden
+        /// dialog, der åbnes undervejs, gives til udfyld én gang.
         /// </summary>
-        public static List<string> LukBeskeder(Action handling)
+        public static List<string> LukBeskeder(Action handling, Action<Form> udfyld = null)
         {
             List<string> tekster = new List<string>();
+            List<Form> udfyldt = new List<Form>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
                     {
-                        tekster.Add(Felt<string>(f, "msgbox_text"));
-                        f.Close();
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            tekster.Add(Felt<string>(f, "msgbox_text"));
+                            f.Close();
+                        }
+                        else if (udfyld != null && !udfyldt.Contains(f))
+                        {
+                            udfyldt.Add(f);
+                            f.BeginInvoke(udfyld, f);
+                        }
                     }
                 };
                 timer.Start();
@@ -75,9 +86,34 @@ namespace FDLog.Tests
             throw new MissingFieldException(o.GetType().Name, navn);
         }
 
-        public static void Kald(object o, string metode, params object[] args)
+        public static void Klik(object o, string menupunkt)
         {
-            o.GetType().GetMethod(metode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            Felt<ToolStripMenuItem>(o, menupunkt).PerformClick();
+        }
+
+        /// <summary>
+        /// Taster et kald i ucQSO og trykker Enter; returnerer de beskeder det gav.
+        /// </summary>
+        public static List<string> IndtastQso(ucQSO uc, string call, string sendtRST = "")
+        {
+            Felt<TextBox>(uc, "textBoxCall").Text = call;
+            Felt<TextBox>(uc, "textBoxSendtRST").Text = sendtRST;
+            MethodInfo keyDown = typeof(ucQSO).GetMethod("textBox_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            return LukBeskeder(() => keyDown.Invoke(uc, new object[] { uc, new KeyEventArgs(Keys.Enter) }));
+        }
+
+        /// <summary>
+        /// Starter hovedvinduet som programmet gør, med de givne indstillinger i FDLogSettings.xml.
+        /// </summary>
+        public static FormFDLog Start(FDLogSettings settings, bool klarFiler = true)
+        {
+            if (klarFiler) KlarFiler();
+            string fejl = string.Empty;
+            Assert.True(new FDLogSettingsHandler().Serialize(settings, ref fejl), fejl);
+            FormFDLog form = new FormFDLog();
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
     }
 
