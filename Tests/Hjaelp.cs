@@ -76,6 +76,15 @@ namespace FDLog.Tests
             return tekster;
         }
 
+        /// <summary>
+        /// Vælger filen i en åben fil-dialog (Mono's), som brugeren gør det.
+        /// </summary>
+        public static void VælgFil(FileDialog dialog, string filnavn)
+        {
+            Felt<ComboBox>(dialog, "fileNameComboBox").Text = Path.GetFullPath(filnavn);
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
         public static T Felt<T>(object o, string navn)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)

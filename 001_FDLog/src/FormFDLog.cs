@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CTY;
 using FellesForms;
 using Hamradio;
 using FDLog.Entities;
+using FDLog.Enums;
 using FDLog.Events;
 using FDLog.Files;
 using FDLog.Interfaces;
@@ -230,6 +235,234 @@ namespace FDLog
 		private void afslutToolStripMenuItem_Click( object sender, EventArgs e )
 		{
 			Close();
+		}
+
+		private void importerCtyDatToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			using ( FormImporterCtyDat f = new FormImporterCtyDat( m_ctyDataStore.Lande, m_ctyDataStore.RefPrefixes ) )
+			{
+				f.ShowDialog( this );
+			}
+		}
+		#endregion
+
+		#region Import og eksport
+		/// <summary>
+		/// Filen brugeren vælger i dialogen, eller null
+		/// </summary>
+		private string VælgFil( FileDialog dialog, string filter )
+		{
+			dialog.Filter = filter;
+			dialog.InitialDirectory = FileUtils.GetInitialDirectory( m_FDLogSettings );
+			dialog.FileName = string.Empty;
+			return dialog.ShowDialog( this ) == DialogResult.OK ? dialog.FileName : null;
+		}
+
+		private string LæsFil( string filnavn )
+		{
+			try
+			{
+				return File.ReadAllText( filnavn );
+			}
+			catch ( Exception ex )
+			{
+				MessageBox.Show( "Kan ikke læse " + filnavn + ": " + ex.Message, "Importer" );
+				return null;
+			}
+		}
+
+		private void SkrivFil( string filnavn, string tekst )
+		{
+			try
+			{
+				File.WriteAllText( filnavn, tekst );
+			}
+			catch ( Exception ex )
+			{
+				MessageBox.Show( "Kan ikke skrive " + filnavn + ": " + ex.Message, "Eksporter" );
+			}
+		}
+
+		private bool LogErÅben()
+		{
+			if ( m_FDLogSettings.LogFil != string.Empty ) return true;
+			MessageBox.Show( "Opret eller åbn en log først.", "FDLog" );
+			return false;
+		}
+
+		private void Importer( IList<IQSO> qsos, bool opdaterSendtNr )
+		{
+			m_log.AddRange( qsos, false, opdaterSendtNr );
+			VisLog();
+		}
+
+		private void importerAdifToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "ADIF (*.adi)|*.adi|Alle filer (*.*)|*.*" ) : null;
+			string tekst = filnavn == null ? null : LæsFil( filnavn );
+			if ( tekst == null ) return;
+
+			Adif adif = new Adif( m_log, m_FDLogSettings, m_callsignFactory );
+			List<IQSO> qsos = new List<IQSO>();
+			StringBuilder fejl = new StringBuilder();
+			foreach ( IQSO qso in adif.Import( tekst ).Where( q => q != null ) )
+			{
+				string besked = string.Empty;
+				if ( adif.ValidateQSO( qso, ref besked ) ) qsos.Add( qso );
+				else fejl.AppendLine( qso.Call?.Call + ": " + besked );
+			}
+			if ( fejl.Length > 0 ) MessageBox.Show( fejl.ToString(), "ADIF import" );
+			Importer( qsos, true );
+		}
+
+		private void eksporterAdifToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string filnavn = VælgFil( saveFileDialogEksport, "ADIF (*.adi)|*.adi" );
+			if ( filnavn == null ) return;
+			StringBuilder adif = new Adif( m_log, m_FDLogSettings, m_callsignFactory ).StyrDanAdif( Application.ProductName + " " + Application.ProductVersion );
+			if ( adif != null ) SkrivFil( filnavn, adif.ToString() );
+		}
+
+		private void importerCabrilloToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "Cabrillo (*.log;*.cbr)|*.log;*.cbr|Alle filer (*.*)|*.*" ) : null;
+			string tekst = filnavn == null ? null : LæsFil( filnavn );
+			if ( tekst == null ) return;
+			Importer( new Cabrillo( m_log, m_FDLogSettings, m_callsignFactory ).Import( tekst ), false );
+		}
+
+		private void eksporterCabrilloToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string filnavn = VælgFil( saveFileDialogEksport, "Cabrillo (*.log)|*.log" );
+			if ( filnavn == null ) return;
+			SkrivFil( filnavn, new Cabrillo( m_log, m_FDLogSettings, m_callsignFactory ).StyrDanCabrillo().ToString() );
+		}
+
+		private void importerGammelLogToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "FDLog rapport (*.txt)|*.txt|Alle filer (*.*)|*.*" ) : null;
+			if ( filnavn == null ) return;
+
+			string fejl = string.Empty;
+			List<IQSO> qsos = new FDLogGammel( m_callsignFactory ).ImportLog( filnavn, ref fejl );
+			if ( qsos == null )
+				MessageBox.Show( "Kan ikke importere " + filnavn + ": " + fejl, "Importer FDLog rapport" );
+			else
+				Importer( qsos, false );
+		}
+		#endregion
+
+		#region Log
+		private void retQsoToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			IQSO qso = listBoxLog.SelectedItem as IQSO;
+			if ( qso == null )
+			{
+				MessageBox.Show( "Vælg den qso i loggen, der skal rettes.", "Ret QSO" );
+				return;
+			}
+
+			using ( Form dialog = new Form() )
+			{
+				ucRetQso ret = new ucRetQso { FDLogSettings = m_FDLogSettings, Log = m_log, CallsignFactory = m_callsignFactory, Qso = qso, Dock = DockStyle.Top };
+				Button ok = new Button { Text = "OK", Location = new Point( 940, 125 ) };
+				Button annuller = new Button { Text = "Annuller", DialogResult = DialogResult.Cancel, Location = new Point( 1025, 125 ) };
+				ok.Click += ( s, a ) => { if ( ret.validerQSO() ) dialog.DialogResult = DialogResult.OK; };
+				dialog.Text = "Ret QSO";
+				dialog.ClientSize = new Size( 1114, 160 );
+				dialog.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+				dialog.StartPosition = FormStartPosition.CenterParent;
+				dialog.Controls.AddRange( new Control[] { ret, ok, annuller } );
+				dialog.AcceptButton = ok;
+				dialog.CancelButton = annuller;
+				ret.LoadOperators();
+				ret.QsoToControls();
+				if ( dialog.ShowDialog( this ) != DialogResult.OK ) return;
+			}
+
+			m_log.SaveLog( m_FDLogSettings.LogFil );
+			m_logTotaler.Init();
+			m_log.LoadLog( m_FDLogSettings.LogFil );
+			VisLog();
+		}
+
+		private void fejllisteToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			MessageBox.Show( new Fejlliste( m_log, m_FDLogSettings ).Hent(), "Fejlliste" );
+		}
+
+		private void checkStregPToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			string tekst = m_log.CheckStregP();
+			MessageBox.Show( tekst == string.Empty ? "Ingen kald er logget både med og uden /P." : tekst, "Check /P" );
+		}
+		#endregion
+
+		#region Rapporter
+		private void htmlToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			if ( !LogErÅben() ) return;
+			string filnavn = Path.ChangeExtension( m_FDLogSettings.LogFil, ".htm" );
+			SkrivFil( filnavn, new DanHtml( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanHtml().ToString() );
+			FileUtils.ShowHtmlInBrowser( filnavn );
+		}
+
+		private void SkrivRapport( string endelse, StringBuilder tekst )
+		{
+			string filnavn = Path.ChangeExtension( m_FDLogSettings.LogFil, endelse );
+			SkrivFil( filnavn, tekst.ToString() );
+			MessageBox.Show( "Skrevet til " + filnavn, "Rapport" );
+		}
+
+		private void logTekstToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			if ( LogErÅben() ) SkrivRapport( ".log.txt", new DanLogTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanTekst() );
+		}
+
+		private void summaryTekstToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			if ( LogErÅben() ) SkrivRapport( ".summary.txt", new DanSummaryTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanSummary() );
+		}
+
+		private void multiplierTekstToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			if ( LogErÅben() ) SkrivRapport( ".multipliers.txt", new DanMultiplierTekst( m_log, m_FDLogSettings ).StyrDanMultiplierTekst() );
+		}
+
+		/// <summary>
+		/// Udskriver det valgte gennem en forhåndsvisning; hver udskrift får sin egen PrintLog
+		/// </summary>
+		private void Udskriv( ePrintValg valg )
+		{
+			PrintLog printLog = null;
+			using ( PrintDocument dokument = new PrintDocument() )
+			using ( PrintPreviewDialog forhåndsvisning = new PrintPreviewDialog() )
+			{
+				dokument.BeginPrint += ( s, e ) => printLog = new PrintLog( valg, m_log, m_FDLogSettings, m_callsignFactory, m_logEgenskaber, m_edrStationer, m_logTotaler );
+				dokument.PrintPage += ( s, e ) => printLog.PrintPage( e );
+				forhåndsvisning.Document = dokument;
+				forhåndsvisning.ShowDialog( this );
+			}
+		}
+
+		private void udskrivAltToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			Udskriv( ePrintValg.All );
+		}
+
+		private void udskrivLogToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			Udskriv( ePrintValg.Log );
+		}
+
+		private void udskrivSummaryToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			Udskriv( ePrintValg.Summary );
+		}
+
+		private void udskrivMultipliersToolStripMenuItem_Click( object sender, EventArgs e )
+		{
+			Udskriv( ePrintValg.MultiplierList );
 		}
 		#endregion
 

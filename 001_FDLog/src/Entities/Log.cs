@@ -658,14 +658,15 @@ namespace FDLog.Entities
             // Jagten på kald med mistænkt ens kald kan begynde. De ligger nu sammen
 
             lstQSO = new List<IQSO>();
-            foreach (IQSO qso in checkCallDic.Values)
+            // null til sidst afslutter det sidste kald, så det også tjekkes
+            foreach (IQSO qso in checkCallDic.Values.Concat(new IQSO[] { null }))
             {
 
                 // First append to list, from which we will compare the qso's strippedcall part.
                 if (lstQSO.Count == 0)
                 {
                 }
-                else if (qso.Call.StrippedCall == lstQSO[0].Call.StrippedCall)
+                else if (qso != null && qso.Call.StrippedCall == lstQSO[0].Call.StrippedCall)
                 {
                 }
                 // Now compare call from first QSO in list (all the same)

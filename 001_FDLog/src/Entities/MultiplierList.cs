@@ -26,7 +26,7 @@ namespace FDLog.Entities
         /// Default bands and mode groups shared by every instance. Each band/mode pair becomes one
         /// dictionary key, so the defaults give 5 × 3 = 15 lists.
         /// </summary>
-        private static List<BandType> bands = new List<BandType> { BandType.b80m, BandType.b40m, BandType.b20m, BandType.b15m, BandType.b10m };
+        private static List<BandType> bands = new List<BandType> { BandType.b10m, BandType.b15m, BandType.b20m, BandType.b40m, BandType.b80m };
         private static List<ModeGroup> modes = new List<ModeGroup> { ModeGroup.CW, ModeGroup.SSB, ModeGroup.DIGI };
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace FDLog.Entities
         m_multiplierList = null;
 
         /// <summary>
-        /// Holds the last key touched while building. With the default lists it ends as (b10m,
+        /// Holds the last key touched while building. With the default lists it ends as (b80m,
         /// DIGI), the last pair the sort step visits.
         /// </summary>
         private KeyValuePair<BandType, ModeGroup> m_kvp;

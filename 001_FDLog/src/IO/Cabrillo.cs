@@ -249,11 +249,11 @@ namespace FDLog.IO
         public IQSO CabrilloToQSO(string cabrillo)
         {
             // Columns are read in export order: frequency, two-character mode, date, time, own
-            // call, sent report and serial, worked call, received report and serial. Between mode
+            // call, sent report and serial, worked call, received report and serial, operator. Between mode
             // and date, and between date and time, exactly one whitespace character is allowed;
             // the other columns allow several. Calls may hold letters including Æ, Ø and Å,
             // digits, slashes and commas.
-            string s1 = @"QSO:\s+(?<freq>\d+)\s+(?<mo>\w{2})\s(?<date>\d{4}-\d{2}-\d{2})\s(?<time>\d{4})\s+(?<mycall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<sendtrst>\d{2,3})\s+(?<sendtnr>\d+)\s+(?<hiscall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<modtrst>\d{2,3})\s+(?<modtnr>\d+)\s+";
+            string s1 = @"QSO:\s+(?<freq>\d+)\s+(?<mo>\w{2})\s(?<date>\d{4}-\d{2}-\d{2})\s(?<time>\d{4})\s+(?<mycall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<sendtrst>\d{2,3})\s+(?<sendtnr>\d+)\s+(?<hiscall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<modtrst>\d{2,3})\s+(?<modtnr>\d+)\s+(?<opr>[A-Z,Æ,Ø,Å,0-9,\/]*)";
             IQSO qso = new QSO();
             RegexOptions options = RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.CultureInvariant;
 
