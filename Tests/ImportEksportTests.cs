@@ -3,9 +3,13 @@
  * ADIF, Cabrillo, the HTML and text reports, printing, the checks, an old FDLog report and cty.dat.
  */
 using System;
+using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using CTY;
+using Hamradio;
 using FDLog.Files;
 using FDLog.Interfaces;
 using Xunit;
@@ -64,6 +68,174 @@ namespace FDLog.Tests
                 Assert.Equal(new[] { "DL1ABC", "OZ5EDR/P", "K1ABC", "OZ5EDR" }, Log(form).GetAllQSOs().Select(q => q.Call.Call));
                 Assert.Equal(60, Log(form).TotalSum);
                 Assert.Equal(6, File.ReadAllLines(Logfil(form)).Length);
+            }
+        }
+
+        [Fact]
+        public void QsoRettesOgLogfilenSkrivesIgen()
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                ListBox liste = Hjaelp.Felt<ListBox>(form, "listBoxLog");
+                liste.SelectedItem = liste.Items.Cast<IQSO>().Single(q => q.Call.Call == "DL1ABC");
+                var beskeder = Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "retQsoToolStripMenuItem"), dialog =>
+                {
+                    TextBox call = Hjaelp.Felt<TextBox>(Hjaelp.Felt<ucQSO>(dialog.Controls.OfType<ucRetQso>().Single(), "ucQSO1"), "textBoxCall");
+                    Button ok = dialog.Controls.OfType<Button>().Single(b => b.Text == "OK");
+                    Assert.Equal("DL1ABC", call.Text);
+                    call.Text = "X";
+                    ok.PerformClick();
+                    call.Text = "K2ABC";
+                    ok.PerformClick();
+                });
+
+                Assert.Equal(new[] { "Et kaldesignal skal være på mindst 3 tegn" }, beskeder);
+                string[] linjer = File.ReadAllLines(Logfil(form));
+                Assert.Contains("K2ABC", linjer[2]);
+                Assert.DoesNotContain(linjer, l => l.Contains("DL1ABC"));
+                Assert.Equal((15 + 3) * 4, Log(form).TotalSum);
+            }
+        }
+
+        [Fact]
+        public void CabrilloEksporteresOgImporteres()
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                string fil = Path.Combine(Hjaelp.FilesDirectory, "log.cbr");
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "eksporterCabrilloToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<SaveFileDialog>(form, "saveFileDialogEksport"), fil));
+                string[] linjer = File.ReadAllLines(fil);
+                Assert.Equal("START-OF-LOG: 2.0", linjer.First());
+                Assert.Contains("CLAIMED-SCORE: 60", linjer);
+                Assert.Equal(4, linjer.Count(l => l.StartsWith("QSO:")));
+                Assert.StartsWith("QSO:  7000 PH " + DateTime.UtcNow.ToString("yyyy-MM-dd"), linjer.Single(l => l.Contains("K1ABC")));
+
+                Hjaelp.Klik(form, "nyLogToolStripMenuItem");
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerCabrilloToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogImport"), fil));
+
+                IQSO[] qsos = Log(form).GetAllQSOs().ToArray();
+                Assert.Equal(new[] { "DL1ABC", "OZ5EDR/P", "K1ABC", "OZ5EDR" }, qsos.Select(q => q.Call.Call));
+                Assert.All(qsos, q => Assert.Equal("OZ9OP", q.Operatør));
+                Assert.Equal(60, Log(form).TotalSum);
+            }
+        }
+
+        [Fact]
+        public void HtmlOgTekstrapporterSkrivesVedSidenAfLoggen()
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                Hjaelp.Klik(form, "htmlToolStripMenuItem");
+                var beskeder = Hjaelp.LukBeskeder(() =>
+                {
+                    Hjaelp.Klik(form, "logTekstToolStripMenuItem");
+                    Hjaelp.Klik(form, "summaryTekstToolStripMenuItem");
+                    Hjaelp.Klik(form, "multiplierTekstToolStripMenuItem");
+                });
+                Assert.Equal(3, beskeder.Count);
+
+                string html = File.ReadAllText(Path.ChangeExtension(Logfil(form), ".htm"));
+                Assert.Contains("Summary for OZ1ABC/P", html);
+                Assert.Contains("Alle b&aring;nd og modes                  <TD>4<TD>4<TD>15<TD><TD><B>60</B>", html);
+                Assert.Contains("K1ABC", File.ReadAllText(Path.ChangeExtension(Logfil(form), ".log.txt")));
+                Assert.Contains("60", File.ReadAllText(Path.ChangeExtension(Logfil(form), ".summary.txt")));
+
+                // Første række under 15 kolonner: 10m, 15m, 20m, 40m, 80m med CW, SSB og DIGI
+                string række = File.ReadAllLines(Path.ChangeExtension(Logfil(form), ".multipliers.txt"))[5];
+                Assert.Equal("DL", række.Substring(7 + 12 * 5, 5).Trim());
+                Assert.Equal("K", række.Substring(7 + 10 * 5, 5).Trim());
+            }
+        }
+
+        [Theory]
+        [InlineData("udskrivAltToolStripMenuItem", 4)]
+        [InlineData("udskrivLogToolStripMenuItem", 2)]
+        [InlineData("udskrivSummaryToolStripMenuItem", 1)]
+        [InlineData("udskrivMultipliersToolStripMenuItem", 1)]
+        public void UdskriftVisesMedSiderneForValget(string menupunkt, int sider)
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                int vist = 0;
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, menupunkt), d =>
+                {
+                    PrintPreviewControl kontrol = ((PrintPreviewDialog)d).PrintPreviewControl;
+                    Stopwatch ur = Stopwatch.StartNew();
+                    while (Hjaelp.Felt<PreviewPageInfo[]>(kontrol, "page_infos") == null && ur.ElapsedMilliseconds < 10000) Application.DoEvents();
+                    vist = Hjaelp.Felt<PreviewPageInfo[]>(kontrol, "page_infos")?.Length ?? 0;
+                    d.Close();
+                });
+                Assert.Equal(sider, vist);
+            }
+        }
+
+        [Fact]
+        public void FejllisteOgStregPVises()
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                string fejlliste = Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "fejllisteToolStripMenuItem")));
+                Assert.Contains("K1ABC", fejlliste);
+
+                string stregP = Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "checkStregPToolStripMenuItem")));
+                Assert.Equal(new[] { "OZ5EDR", "OZ5EDR/P" }, stregP.Split('\n').Where(l => l.Trim() != "").Select(l => l.Split(';')[3].Trim()));
+            }
+        }
+
+        [Fact]
+        public void GammelFDLogRapportImporteres()
+        {
+            using (FormFDLog form = LogMedQsoer())
+            {
+                string fil = Path.Combine(Hjaelp.FilesDirectory, "FD40m.txt");
+                File.WriteAllLines(fil, new[] {
+                    "12:05 SM5AAA          599 0007 599 0012  3            OZ2OP      CW    26-06-18",
+                    "12:07 LA1ABC          599 0008 579 0013  3            OZ2OP      CW    26-06-18" });
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerGammelLogToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogImport"), fil));
+
+                IQSO sm = Log(form).GetAllQSOs().Single(q => q.Call.Call == "SM5AAA");
+                Assert.Equal(Hamradio.Enums.BandType.b40m, sm.Band);
+                Assert.Equal(7, sm.SendtNr);
+                Assert.Equal(new DateTime(2026, 6, 18, 12, 5, 0), sm.UTC.ToUniversalTime());
+                Assert.Equal(8, File.ReadAllLines(Logfil(form)).Length);
+
+                File.WriteAllLines(fil, new[] { "12:05 SM5AAA" });
+                var beskeder = Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerGammelLogToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogImport"), fil));
+                Assert.StartsWith("Kan ikke importere ", Assert.Single(beskeder));
+            }
+        }
+
+        [Fact]
+        public void CtyDatImporteresOgBrugesTilNyeKald()
+        {
+            using (FormFDLog form = Hjaelp.Start(new FDLogSettings { Call = "OZ1ABC/P" }))
+            {
+                CallsignFactory factory = Hjaelp.Felt<CallsignFactory>(form, "m_callsignFactory");
+                Assert.Equal("Ukendt", factory.GetCallsign("OH1ABC").Land.Landenavn);
+                string fil = Path.Combine(Hjaelp.FilesDirectory, "ny cty.dat");
+                File.WriteAllLines(fil, File.ReadAllLines(Path.Combine(Hjaelp.FilesDirectory, "cty.dat")).Concat(new[] {
+                    "Finland:                  15:  18:  EU:   63.78:   -27.08:    -2.0:  OH:",
+                    "    OF,OG,OH,OI,OJ;" }));
+
+                FormImporterCtyDat import = null;
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerCtyDatToolStripMenuItem"), d =>
+                {
+                    if (d is FormImporterCtyDat i)
+                    {
+                        import = i;
+                        Hjaelp.Felt<Button>(import, "buttonGennemse").PerformClick();
+                        Hjaelp.Felt<Button>(import, "buttonImporter").PerformClick();
+                    }
+                    else Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(import, "openFileDialog1"), fil);
+                });
+
+                Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
+                Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);
+                Assert.Equal("Finland", new CtyDataStore(true).GetLand("OH1ABC").Landenavn);
             }
         }
     }
