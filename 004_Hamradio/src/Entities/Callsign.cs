@@ -26,12 +26,19 @@ namespace Hamradio.Entities
             m_land = land;
         }
         
+        /// <summary>
+        /// Til XmlSerializer, der gemmer og læser kaldet i OwnerInfo
+        /// </summary>
+        private Callsign()
+        {
+        }
+
         #region Properties
         
-        public string Call { get => m_call; }
+        public string Call { get => m_call; set => m_call = value; }
         public ILand Land { get => m_land; }
         public string Kontinent { get => m_land?.Kontinent; }
-        public string StrippedCall { get => m_strippedCall; }
+        public string StrippedCall { get => m_strippedCall; set => m_strippedCall = value; }
         public string Fejltekst { get => m_fejltekst;}
         public string WpxPfx { get => m_wpxPfx; }
         public bool ErValid { get => m_erValid; }
