@@ -61,7 +61,7 @@ namespace FDLog.Tests
         }
 
         [Fact]
-        public void StartGenåbnerLogIIndstillingerne()
+        public void LogGenåbnesVedStartOgÅbnesFraMenuen()
         {
             string logfil;
             using (FormFDLog form = Hjaelp.Start(Settings()))
@@ -81,6 +81,14 @@ namespace FDLog.Tests
                 Assert.Single(Hjaelp.Felt<ListBox>(form, "listBoxLog").Items);
                 Assert.Equal("1/6/6", Totalrække(form, "80m", "CW"));
                 Assert.Equal(3, File.ReadAllLines(logfil).Length);
+
+                string anden = Path.Combine(Hjaelp.FilesDirectory, "anden log.txt");
+                File.WriteAllLines(anden, File.ReadAllLines(logfil).Concat(new[] { File.ReadAllLines(logfil)[2].Replace("K1ABC", "W1ABC") }));
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "åbnLogToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogLog"), anden));
+                Assert.Equal(Path.GetFullPath(anden), Hjaelp.Felt<ucQSO>(form, "ucQSO1").FDLogSettings.LogFil);
+                Assert.Equal(2, Hjaelp.Felt<ListBox>(form, "listBoxLog").Items.Count);
+                Assert.Equal("1/12/12", Totalrække(form, "80m", "CW"));
             }
         }
 

@@ -434,6 +434,7 @@ namespace FDLog
 		/// </summary>
 		private void Udskriv( ePrintValg valg )
 		{
+			if ( !LogErÅben() ) return;
 			PrintLog printLog = null;
 			using ( PrintDocument dokument = new PrintDocument() )
 			using ( PrintPreviewDialog forhåndsvisning = new PrintPreviewDialog() )
