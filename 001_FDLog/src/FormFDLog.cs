@@ -478,6 +478,7 @@ namespace FDLog
 
 		private void FormFDLog_FormClosing( object sender, FormClosingEventArgs e )
 		{
+			ucOperatør1.SaveOperators();
 			GemIndstillinger();
 		}
 	}
