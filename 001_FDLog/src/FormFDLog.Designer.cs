@@ -269,6 +269,7 @@ namespace FDLog
 			// 
 			// ucBandMode1
 			// 
+			this.ucBandMode1.AutoSize = true;
 			this.ucBandMode1.Location = new System.Drawing.Point( 12, 30 );
 			this.ucBandMode1.Name = "ucBandMode1";
 			this.ucBandMode1.Size = new System.Drawing.Size( 469, 51 );

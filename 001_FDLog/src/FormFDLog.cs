@@ -110,6 +110,7 @@ namespace FDLog
 			labelLand.Text = string.Empty;
 			labelEDRKlub.Text = string.Empty;
 			labelDublet.Text = string.Empty;
+			labelMultiplier.Text = string.Empty;
 			listBoxWkdB4.Items.Clear();
 			ucTotals1.VisTotaler( m_logTotaler );
 		}
@@ -171,7 +172,8 @@ namespace FDLog
 			string adif = Encoding.UTF8.GetString( e.data );
 			if ( adif.IndexOf( "<eor>", StringComparison.OrdinalIgnoreCase ) < 0 ) return;
 
-			m_log.Add( new QSO( new AdifHeaderRecord( adif ), m_FDLogSettings, m_callsignFactory, m_log ) );
+			QSO qso = new QSO( new AdifHeaderRecord( adif ), m_FDLogSettings, m_callsignFactory, m_log );
+			if ( qso.Call != null ) m_log.Add( qso );
 		}
 
 		#region Menu
@@ -388,7 +390,7 @@ namespace FDLog
 
 		private void fejllisteToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			MessageBox.Show( new Fejlliste( m_log, m_FDLogSettings ).Hent(), "Fejlliste" );
+			if ( LogErÅben() ) SkrivRapport( ".fejlliste.txt", new StringBuilder( new Fejlliste( m_log, m_FDLogSettings ).Hent() ) );
 		}
 
 		private void checkStregPToolStripMenuItem_Click( object sender, EventArgs e )
@@ -430,19 +432,19 @@ namespace FDLog
 		}
 
 		/// <summary>
-		/// Udskriver det valgte gennem en forhåndsvisning; hver udskrift får sin egen PrintLog
+		/// Udskriver det valgte på printeren valgt i printerdialogen; hver udskrift får sin egen PrintLog
 		/// </summary>
 		private void Udskriv( ePrintValg valg )
 		{
 			if ( !LogErÅben() ) return;
 			PrintLog printLog = null;
 			using ( PrintDocument dokument = new PrintDocument() )
-			using ( PrintPreviewDialog forhåndsvisning = new PrintPreviewDialog() )
+			using ( PrintDialog printerdialog = new PrintDialog() )
 			{
 				dokument.BeginPrint += ( s, e ) => printLog = new PrintLog( valg, m_log, m_FDLogSettings, m_callsignFactory, m_logEgenskaber, m_edrStationer, m_logTotaler );
 				dokument.PrintPage += ( s, e ) => printLog.PrintPage( e );
-				forhåndsvisning.Document = dokument;
-				forhåndsvisning.ShowDialog( this );
+				printerdialog.Document = dokument;
+				if ( printerdialog.ShowDialog( this ) == DialogResult.OK ) dokument.Print();
 			}
 		}
 

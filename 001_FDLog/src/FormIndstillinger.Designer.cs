@@ -294,10 +294,10 @@ namespace FDLog
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size( 915, 616 );
 			this.Controls.Add( this.groupBoxUDP );
-			this.Controls.Add( this.ucUdstyr1 );
-			this.Controls.Add( this.groupBoxContest );
 			this.Controls.Add( this.buttonCancel );
 			this.Controls.Add( this.buttonOK );
+			this.Controls.Add( this.ucUdstyr1 );
+			this.Controls.Add( this.groupBoxContest );
 			this.Font = new System.Drawing.Font( "Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( ( byte )( 0 ) ) );
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
 			this.Icon = ( ( System.Drawing.Icon )( resources.GetObject( "$this.Icon" ) ) );

@@ -364,7 +364,6 @@ namespace CTY
             // buttonGennemse
             // 
             this.buttonGennemse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonGennemse.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonGennemse.Location = new System.Drawing.Point(262, 12);
             this.buttonGennemse.Name = "buttonGennemse";
             this.buttonGennemse.Size = new System.Drawing.Size(75, 23);

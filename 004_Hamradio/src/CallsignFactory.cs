@@ -65,9 +65,9 @@ namespace Hamradio
 
         private string GetWpxPfx(string strippedCall)
         {
-            // Matches at the start either two word characters and a digit, or digit, word
-            // character, digit; for example, OZ1ABC gives OZ1.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^(?<wpxPfx>\\w{2}\\d|\\d\\w\\d)", RegexOptions.IgnoreCase|RegexOptions.Compiled);
+            // Matches at the start either two word characters and a digit, digit, word
+            // character, digit, or one word character and a digit; OZ1ABC gives OZ1, K1ABC K1.
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^(?<wpxPfx>\\w{2}\\d|\\d\\w\\d|\\w\\d)", RegexOptions.IgnoreCase|RegexOptions.Compiled);
             MatchCollection mc = regex.Matches(strippedCall);
             string wpxpfx = string.Empty;
             if (mc.Count > 0)

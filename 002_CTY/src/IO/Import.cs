@@ -47,12 +47,12 @@ namespace CTY.IO
 
         public static void GetMainITU(string linie, out string mainITU)
         {
-            mainITU = linie.Substring(26, 2);
+            mainITU = linie.Substring(31, 2);
         }
 
         public static void GetMainCQ(string linie, out string mainCQ)
         {
-            mainCQ = linie.Substring(31, 2);
+            mainCQ = linie.Substring(26, 2);
         }
 
         internal static void GetIsDxcc(string mainPrefix, out bool dxccLand)

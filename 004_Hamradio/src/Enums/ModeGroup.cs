@@ -1,3 +1,3 @@
 namespace Hamradio.Enums {
-    public enum ModeGroup { SSB, CW, DIGI }
+    public enum ModeGroup { CW, SSB, DIGI }
 }
