@@ -22,6 +22,8 @@ namespace FDLog.Tests
             var call = factory.GetCallsign("dl1abc/p");
             Assert.Equal("Germany", call.Land.Landenavn);
             Assert.Equal("DL1", call.WpxPfx);
+            Assert.Equal("K1", factory.GetCallsign("K1ABC").WpxPfx);
+            Assert.Equal("G4", factory.GetCallsign("G4ABC").WpxPfx);
 
             RST ssb = new RST("69", ModeType.SSB);
             Assert.False(ssb.ErValid());

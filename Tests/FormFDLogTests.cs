@@ -143,16 +143,26 @@ namespace FDLog.Tests
             using (FormFDLog form = Hjaelp.Start(settings))
             {
                 Hjaelp.Klik(form, "nyLogToolStripMenuItem");
-                string adif = "<adif_ver:5>3.1.0 <eoh> <call:6>DL1ABC <band:3>40m <mode:3>FT8 <qso_date:8>20260618 <time_on:6>120500 <rst_sent:3>-10 <rst_rcvd:2>-3 <eor>";
-                using (UdpClient klient = new UdpClient())
-                {
-                    byte[] data = Encoding.UTF8.GetBytes(adif);
-                    klient.Send(data, data.Length, "127.0.0.1", 52237);
-                }
-
                 ListBox log = Hjaelp.Felt<ListBox>(form, "listBoxLog");
-                Stopwatch ur = Stopwatch.StartNew();
-                while (log.Items.Count == 0 && ur.ElapsedMilliseconds < 5000) Application.DoEvents();
+                // Først en post uden bånd, som QSO afviser; derefter lyttes der stadig
+                string[] adif = { "<call:6>OZ9ZZZ <eor>",
+                    "<adif_ver:5>3.1.0 <eoh> <call:6>DL1ABC <band:3>40m <mode:3>FT8 <qso_date:8>20260618 <time_on:6>120500 <rst_sent:3>-10 <rst_rcvd:2>-3 <eor>" };
+                var beskeder = Hjaelp.LukBeskeder(() =>
+                {
+                    using (UdpClient klient = new UdpClient())
+                    {
+                        foreach (string post in adif)
+                        {
+                            byte[] data = Encoding.UTF8.GetBytes(post);
+                            klient.Send(data, data.Length, "127.0.0.1", 52237);
+                            Stopwatch ur = Stopwatch.StartNew();
+                            while (log.Items.Count == 0 && ur.ElapsedMilliseconds < 2000) Application.DoEvents();
+                        }
+                    }
+                });
+
+                Assert.Single(beskeder);
+                Assert.Single(log.Items);
 
                 string linje = File.ReadAllLines(Hjaelp.Felt<ucQSO>(form, "ucQSO1").FDLogSettings.LogFil).Last().Replace(" ", "");
                 Assert.Equal("18-06-202612:05;40m;FT8;DL1ABC;549;0001;559;0001;OZ9OP;", linje);

@@ -3,8 +3,6 @@
  * ADIF, Cabrillo, the HTML and text reports, printing, the checks, an old FDLog report and cty.dat.
  */
 using System;
-using System.Diagnostics;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -57,6 +55,7 @@ namespace FDLog.Tests
                 string adif = File.ReadAllText(fil);
                 Assert.Contains("<CALL:6>DL1ABC<RST_SENT:3>599<STX:1>1", adif);
                 Assert.Contains("<BAND:3>40m<MODE:3>SSB<CALL:5>K1ABC<RST_SENT:2>59<STX:1>1", adif);
+                Assert.Contains("<MULT:2>K1", adif);
                 Assert.Equal(4, adif.Split(new[] { "<EOR>" }, StringSplitOptions.None).Length - 1);
 
                 File.AppendAllText(fil, "<CALL:4>ABCD<BAND:3>20m<MODE:2>CW<EOR>");
@@ -139,6 +138,8 @@ namespace FDLog.Tests
                 string html = File.ReadAllText(Path.ChangeExtension(Logfil(form), ".htm"));
                 Assert.Contains("Summary for OZ1ABC/P", html);
                 Assert.Contains("Alle b&aring;nd og modes                  <TD>4<TD>4<TD>15<TD><TD><B>60</B>", html);
+                // Hvert bånd begynder med sin CW-række; 40m's SSB-række står under 40m
+                Assert.Matches("ROWSPAN=\"3\">40m<TD>CW<TD>\\s*0<TD>0<TD>0<TD>0<TD ROWSPAN=\"3\">\\d+<BR>\\s*<TR ALIGN=\"Center\"><TD>SSB<TD>\\s*2<TD>", html);
                 Assert.Contains("K1ABC", File.ReadAllText(Path.ChangeExtension(Logfil(form), ".log.txt")));
                 Assert.Contains("60", File.ReadAllText(Path.ChangeExtension(Logfil(form), ".summary.txt")));
 
@@ -154,20 +155,18 @@ namespace FDLog.Tests
         [InlineData("udskrivLogToolStripMenuItem", 2)]
         [InlineData("udskrivSummaryToolStripMenuItem", 1)]
         [InlineData("udskrivMultipliersToolStripMenuItem", 1)]
-        public void UdskriftVisesMedSiderneForValget(string menupunkt, int sider)
+        public void UdskriftSendesTilPrinterenMedSiderneForValget(string menupunkt, int sider)
         {
             using (FormFDLog form = LogMedQsoer())
             {
-                int vist = 0;
+                int udskrevet = 0;
                 Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, menupunkt), d =>
                 {
-                    PrintPreviewControl kontrol = ((PrintPreviewDialog)d).PrintPreviewControl;
-                    Stopwatch ur = Stopwatch.StartNew();
-                    while (Hjaelp.Felt<PreviewPageInfo[]>(kontrol, "page_infos") == null && ur.ElapsedMilliseconds < 10000) Application.DoEvents();
-                    vist = Hjaelp.Felt<PreviewPageInfo[]>(kontrol, "page_infos")?.Length ?? 0;
-                    d.Close();
+                    PrintDialog printerdialog = Hjaelp.Felt<PrintDialog>(d, "owner");
+                    printerdialog.Document.PrintPage += (s, e) => udskrevet++;
+                    Hjaelp.Felt<Button>(printerdialog, "accept_button").PerformClick();
                 });
-                Assert.Equal(sider, vist);
+                Assert.Equal(sider, udskrevet);
             }
         }
 
@@ -176,8 +175,9 @@ namespace FDLog.Tests
         {
             using (FormFDLog form = LogMedQsoer())
             {
-                string fejlliste = Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "fejllisteToolStripMenuItem")));
-                Assert.Contains("K1ABC", fejlliste);
+                string fil = Path.ChangeExtension(Logfil(form), ".fejlliste.txt");
+                Assert.Equal("Skrevet til " + fil, Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "fejllisteToolStripMenuItem"))));
+                Assert.Contains("K1ABC", File.ReadAllText(fil));
 
                 string stregP = Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "checkStregPToolStripMenuItem")));
                 Assert.Equal(new[] { "OZ5EDR", "OZ5EDR/P" }, stregP.Split('\n').Where(l => l.Trim() != "").Select(l => l.Split(';')[3].Trim()));
@@ -236,6 +236,9 @@ namespace FDLog.Tests
                 Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
                 Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);
                 Assert.Equal("Finland", new CtyDataStore(true).GetLand("OH1ABC").Landenavn);
+                RefPrefix oh = new CtyDataStore(true).RefPrefixes.RefPrefixList.Single(p => p.SubPrefix == "OH");
+                Assert.Equal("15", oh.Cq);
+                Assert.Equal("18", oh.Itu);
             }
         }
     }
