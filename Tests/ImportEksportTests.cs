@@ -235,8 +235,9 @@ namespace FDLog.Tests
 
                 Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
                 Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);
-                Assert.Equal("Finland", new CtyDataStore(true).GetLand("OH1ABC").Landenavn);
-                RefPrefix oh = new CtyDataStore(true).RefPrefixes.RefPrefixList.Single(p => p.SubPrefix == "OH");
+                CtyDataStore gemt = new CtyDataStore(true);
+                Assert.Equal("Finland", gemt.GetLand("OH1ABC").Landenavn);
+                RefPrefix oh = gemt.RefPrefixes.RefPrefixList.Single(p => p.SubPrefix == "OH");
                 Assert.Equal("15", oh.Cq);
                 Assert.Equal("18", oh.Itu);
             }

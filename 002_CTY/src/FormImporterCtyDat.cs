@@ -60,7 +60,6 @@ namespace CTY
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.textBoxFilnavn.Text = this.openFileDialog1.FileName;
-                base.DialogResult = DialogResult.None;
             }
             this.ValiderButtonImporter();
         }
