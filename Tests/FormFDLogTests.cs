@@ -61,6 +61,18 @@ namespace FDLog.Tests
         }
 
         [Fact]
+        public void QsoUdenÅbenLogGemmesIkke()
+        {
+            using (FormFDLog form = Hjaelp.Start(Settings()))
+            {
+                ucQSO uc = Hjaelp.Felt<ucQSO>(form, "ucQSO1");
+                Assert.Equal(new[] { "Opret eller åbn en log først." }, Hjaelp.IndtastQso(uc, "DL1ABC"));
+                Assert.Empty(Hjaelp.Felt<ListBox>(form, "listBoxLog").Items);
+                Assert.Equal("DL1ABC", Hjaelp.Felt<TextBox>(uc, "textBoxCall").Text);
+            }
+        }
+
+        [Fact]
         public void LogGenåbnesVedStartOgÅbnesFraMenuen()
         {
             string logfil;

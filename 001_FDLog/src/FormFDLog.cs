@@ -170,7 +170,7 @@ namespace FDLog
 		private void Udp_NewMessageReceived( object sender, UDPEventArgs e )
 		{
 			string adif = Encoding.UTF8.GetString( e.data );
-			if ( adif.IndexOf( "<eor>", StringComparison.OrdinalIgnoreCase ) < 0 ) return;
+			if ( adif.IndexOf( "<eor>", StringComparison.OrdinalIgnoreCase ) < 0 || !LogErÅben() ) return;
 
 			QSO qso = new QSO( new AdifHeaderRecord( adif ), m_FDLogSettings, m_callsignFactory, m_log );
 			if ( qso.Call != null ) m_log.Add( qso );

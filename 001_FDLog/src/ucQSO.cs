@@ -95,6 +95,11 @@ namespace FDLog
             if (RetQso || e.KeyCode != Keys.Enter) return;
 
             e.SuppressKeyPress = true;
+            if (FDLogSettings.LogFil == string.Empty)
+            {
+                MessageBox.Show("Opret eller åbn en log først.", "FDLog");
+                return;
+            }
             if (!validerQSO(FDLogSettings.Mode)) return;
 
             Log.Add(Qso);
