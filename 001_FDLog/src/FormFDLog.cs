@@ -170,7 +170,7 @@ namespace FDLog
 		private void Udp_NewMessageReceived( object sender, UDPEventArgs e )
 		{
 			string adif = Encoding.UTF8.GetString( e.data );
-			if ( adif.IndexOf( "<eor>", StringComparison.OrdinalIgnoreCase ) < 0 || !LogErÅben() ) return;
+			if ( adif.IndexOf( "<eor>", StringComparison.OrdinalIgnoreCase ) < 0 || !Utils.LogErÅben( m_FDLogSettings ) ) return;
 
 			QSO qso = new QSO( new AdifHeaderRecord( adif ), m_FDLogSettings, m_callsignFactory, m_log );
 			if ( qso.Call != null ) m_log.Add( qso );
@@ -285,13 +285,6 @@ namespace FDLog
 			}
 		}
 
-		private bool LogErÅben()
-		{
-			if ( m_FDLogSettings.LogFil != string.Empty ) return true;
-			MessageBox.Show( "Opret eller åbn en log først.", "FDLog" );
-			return false;
-		}
-
 		private void Importer( IList<IQSO> qsos, bool opdaterSendtNr )
 		{
 			m_log.AddRange( qsos, false, opdaterSendtNr );
@@ -300,7 +293,7 @@ namespace FDLog
 
 		private void importerAdifToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "ADIF (*.adi)|*.adi|Alle filer (*.*)|*.*" ) : null;
+			string filnavn = Utils.LogErÅben( m_FDLogSettings ) ? VælgFil( openFileDialogImport, "ADIF (*.adi)|*.adi|Alle filer (*.*)|*.*" ) : null;
 			string tekst = filnavn == null ? null : LæsFil( filnavn );
 			if ( tekst == null ) return;
 
@@ -327,7 +320,7 @@ namespace FDLog
 
 		private void importerCabrilloToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "Cabrillo (*.log;*.cbr)|*.log;*.cbr|Alle filer (*.*)|*.*" ) : null;
+			string filnavn = Utils.LogErÅben( m_FDLogSettings ) ? VælgFil( openFileDialogImport, "Cabrillo (*.log;*.cbr)|*.log;*.cbr|Alle filer (*.*)|*.*" ) : null;
 			string tekst = filnavn == null ? null : LæsFil( filnavn );
 			if ( tekst == null ) return;
 			Importer( new Cabrillo( m_log, m_FDLogSettings, m_callsignFactory ).Import( tekst ), false );
@@ -342,7 +335,7 @@ namespace FDLog
 
 		private void importerGammelLogToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			string filnavn = LogErÅben() ? VælgFil( openFileDialogImport, "FDLog rapport (*.txt)|*.txt|Alle filer (*.*)|*.*" ) : null;
+			string filnavn = Utils.LogErÅben( m_FDLogSettings ) ? VælgFil( openFileDialogImport, "FDLog rapport (*.txt)|*.txt|Alle filer (*.*)|*.*" ) : null;
 			if ( filnavn == null ) return;
 
 			string fejl = string.Empty;
@@ -390,7 +383,7 @@ namespace FDLog
 
 		private void fejllisteToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			if ( LogErÅben() ) SkrivRapport( ".fejlliste.txt", new StringBuilder( new Fejlliste( m_log, m_FDLogSettings ).Hent() ) );
+			if ( Utils.LogErÅben( m_FDLogSettings ) ) SkrivRapport( ".fejlliste.txt", new StringBuilder( new Fejlliste( m_log, m_FDLogSettings ).Hent() ) );
 		}
 
 		private void checkStregPToolStripMenuItem_Click( object sender, EventArgs e )
@@ -403,7 +396,7 @@ namespace FDLog
 		#region Rapporter
 		private void htmlToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			if ( !LogErÅben() ) return;
+			if ( !Utils.LogErÅben( m_FDLogSettings ) ) return;
 			string filnavn = Path.ChangeExtension( m_FDLogSettings.LogFil, ".htm" );
 			SkrivFil( filnavn, new DanHtml( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanHtml().ToString() );
 			FileUtils.ShowHtmlInBrowser( filnavn );
@@ -418,17 +411,17 @@ namespace FDLog
 
 		private void logTekstToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			if ( LogErÅben() ) SkrivRapport( ".log.txt", new DanLogTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanTekst() );
+			if ( Utils.LogErÅben( m_FDLogSettings ) ) SkrivRapport( ".log.txt", new DanLogTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanTekst() );
 		}
 
 		private void summaryTekstToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			if ( LogErÅben() ) SkrivRapport( ".summary.txt", new DanSummaryTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanSummary() );
+			if ( Utils.LogErÅben( m_FDLogSettings ) ) SkrivRapport( ".summary.txt", new DanSummaryTekst( m_log, m_FDLogSettings, m_edrStationer, m_logEgenskaber, m_logTotaler ).StyrDanSummary() );
 		}
 
 		private void multiplierTekstToolStripMenuItem_Click( object sender, EventArgs e )
 		{
-			if ( LogErÅben() ) SkrivRapport( ".multipliers.txt", new DanMultiplierTekst( m_log, m_FDLogSettings ).StyrDanMultiplierTekst() );
+			if ( Utils.LogErÅben( m_FDLogSettings ) ) SkrivRapport( ".multipliers.txt", new DanMultiplierTekst( m_log, m_FDLogSettings ).StyrDanMultiplierTekst() );
 		}
 
 		/// <summary>
@@ -436,7 +429,7 @@ namespace FDLog
 		/// </summary>
 		private void Udskriv( ePrintValg valg )
 		{
-			if ( !LogErÅben() ) return;
+			if ( !Utils.LogErÅben( m_FDLogSettings ) ) return;
 			PrintLog printLog = null;
 			using ( PrintDocument dokument = new PrintDocument() )
 			using ( PrintDialog printerdialog = new PrintDialog() )

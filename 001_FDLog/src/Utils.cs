@@ -1,5 +1,6 @@
 using Hamradio;
 using Hamradio.Enums;
+using FDLog.Interfaces;
 using System;
 using System.Windows.Forms;
 
@@ -35,6 +36,16 @@ namespace FDLog
         public static void ShowErrorMessage(string message)
         {
             MessageBox.Show(message);
+        }
+
+        /// <summary>
+        /// True when a log is made or opened; otherwise the user is told to make or open one.
+        /// </summary>
+        public static bool LogErÅben(IFDLogSettings settings)
+        {
+            if (settings.LogFil != string.Empty) return true;
+            MessageBox.Show("Opret eller åbn en log først.", "FDLog");
+            return false;
         }
 
         /// <summary>

@@ -95,12 +95,7 @@ namespace FDLog
             if (RetQso || e.KeyCode != Keys.Enter) return;
 
             e.SuppressKeyPress = true;
-            if (FDLogSettings.LogFil == string.Empty)
-            {
-                MessageBox.Show("Opret eller åbn en log først.", "FDLog");
-                return;
-            }
-            if (!validerQSO(FDLogSettings.Mode)) return;
+            if (!Utils.LogErÅben(FDLogSettings) || !validerQSO(FDLogSettings.Mode)) return;
 
             Log.Add(Qso);
             Qso = null;
