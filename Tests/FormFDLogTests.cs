@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using FDLog.Files;
@@ -57,6 +58,22 @@ namespace FDLog.Tests
                 Assert.Contains("0001;599;0000;OZ9OP", linjer[2].Replace(" ", ""));
                 Assert.Contains("0002", linjer[3]);
                 Assert.Equal("1/3/3", Totalrække(form, "80m", "CW"));
+
+                // Operatøren tastes og Enter trykkes: kun et gyldigt call kommer på listen, én gang
+                ucOperatør op = Hjaelp.Felt<ucOperatør>(form, "ucOperatør1");
+                ComboBox combo = Hjaelp.Felt<ComboBox>(op, "comboBoxOperatør");
+                var beskeder = new System.Collections.Generic.List<string>();
+                foreach (string call in new[] { "OZ2OP", "X" })
+                {
+                    combo.Text = call;
+                    beskeder.AddRange(Hjaelp.LukBeskeder(() =>
+                    {
+                        typeof(ucOperatør).GetMethod("comboBoxOperatør_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(op, new object[] { combo, new PreviewKeyDownEventArgs(Keys.Return) });
+                        typeof(ucOperatør).GetMethod("comboBoxOperatør_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(op, new object[] { combo, new KeyEventArgs(Keys.Return) });
+                    }));
+                }
+                Assert.Equal(new[] { "Fejl i operatørcall:X" }, beskeder);
+                Assert.Equal(new[] { "OZ2OP" }, op.GetOperatorList());
             }
         }
 

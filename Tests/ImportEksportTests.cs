@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CTY;
 using Hamradio;
+using Hamradio.Enums;
 using FDLog.Files;
 using FDLog.Interfaces;
 using Xunit;
@@ -67,6 +68,15 @@ namespace FDLog.Tests
                 Assert.Equal(new[] { "DL1ABC", "OZ5EDR/P", "K1ABC", "OZ5EDR" }, Log(form).GetAllQSOs().Select(q => q.Call.Call));
                 Assert.Equal(60, Log(form).TotalSum);
                 Assert.Equal(6, File.ReadAllLines(Logfil(form)).Length);
+
+                // Små bogstaver, en post over to linjer, tid uden sekunder og ingen løbenumre
+                File.WriteAllText(fil, "<call:6>SM5AAA<qso_date:8>20260620<time_on:4>1405\n<band:3>20m<mode:2>cw<eor>\n<call:6>LA1ABC<band:3>20m<mode:3>ssb<eor>\n");
+                Assert.Empty(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerAdifToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogImport"), fil)));
+                IQSO sm = Log(form).GetAllQSOs().Single(q => q.Call.Call == "SM5AAA");
+                Assert.Equal(new DateTime(2026, 6, 20, 14, 5, 0), sm.UTC);
+                Assert.Equal(ModeType.CW, sm.Mode);
+                Assert.Equal(ModeType.SSB, Log(form).GetAllQSOs().Single(q => q.Call.Call == "LA1ABC").Mode);
             }
         }
 
@@ -159,14 +169,40 @@ namespace FDLog.Tests
         {
             using (FormFDLog form = LogMedQsoer())
             {
-                int udskrevet = 0;
-                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, menupunkt), d =>
-                {
-                    PrintDialog printerdialog = Hjaelp.Felt<PrintDialog>(d, "owner");
-                    printerdialog.Document.PrintPage += (s, e) => udskrevet++;
-                    Hjaelp.Felt<Button>(printerdialog, "accept_button").PerformClick();
-                });
-                Assert.Equal(sider, udskrevet);
+                Assert.Equal(sider, Udskriv(form, menupunkt));
+            }
+        }
+
+        private static int Udskriv(FormFDLog form, string menupunkt)
+        {
+            int udskrevet = 0;
+            Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, menupunkt), d =>
+            {
+                PrintDialog printerdialog = Hjaelp.Felt<PrintDialog>(d, "owner");
+                printerdialog.Document.PrintPage += (s, e) => udskrevet++;
+                Hjaelp.Felt<Button>(printerdialog, "accept_button").PerformClick();
+            });
+            return udskrevet;
+        }
+
+        [Fact]
+        public void MultiplierlistenFortsætterPåNæsteSide()
+        {
+            using (FormFDLog form = Hjaelp.Start(new FDLogSettings { Call = "OZ1ABC/P", Operatør = "OZ9OP" }))
+            {
+                // 80 lande, alle kørt på 80m CW: flere multipliers end én side rummer
+                string[] præfikser = "TVYZ".SelectMany(a => "ABCDEFGHIJKLMNOPQRST".Select(b => a + b.ToString())).ToArray();
+                string fil = Path.Combine(Hjaelp.FilesDirectory, "ny cty.dat");
+                File.WriteAllLines(fil, præfikser.SelectMany(p => new[] { ("Land " + p + ":").PadRight(26) + "14:  18:  EU:   50.00:   -10.00:    -1.0:  " + p + ":", "    " + p + ";" }));
+                ImporterCtyDat(form, fil);
+                Hjaelp.Klik(form, "nyLogToolStripMenuItem");
+                fil = Path.Combine(Hjaelp.FilesDirectory, "lande.adi");
+                File.WriteAllText(fil, string.Concat(præfikser.Select(p => "<CALL:6>" + p + "1ABC<BAND:3>80m<MODE:2>CW<EOR>\n")));
+                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerAdifToolStripMenuItem"),
+                    d => Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(form, "openFileDialogImport"), fil));
+                Assert.Equal(80, Log(form).GetAllQSOs().Count(q => q.ErMultiplier));
+
+                Assert.Equal(2, Udskriv(form, "udskrivMultipliersToolStripMenuItem"));
             }
         }
 
@@ -175,9 +211,11 @@ namespace FDLog.Tests
         {
             using (FormFDLog form = LogMedQsoer())
             {
+                Hjaelp.IndtastQso(Hjaelp.Felt<ucQSO>(form, "ucQSO1"), "K1ABC");
                 string fil = Path.ChangeExtension(Logfil(form), ".fejlliste.txt");
                 Assert.Equal("Skrevet til " + fil, Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "fejllisteToolStripMenuItem"))));
-                Assert.Contains("K1ABC", File.ReadAllText(fil));
+                // Dubletten står under sin egen linje, ikke under det første K1ABC
+                Assert.Equal(2, File.ReadAllLines(fil).Count(l => l.Contains("K1ABC")));
 
                 string stregP = Assert.Single(Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "checkStregPToolStripMenuItem")));
                 Assert.Equal(new[] { "OZ5EDR", "OZ5EDR/P" }, stregP.Split('\n').Where(l => l.Trim() != "").Select(l => l.Split(';')[3].Trim()));
@@ -221,17 +259,7 @@ namespace FDLog.Tests
                     "Finland:                  15:  18:  EU:   63.78:   -27.08:    -2.0:  OH:",
                     "    OF,OG,OH,OI,OJ;" }));
 
-                FormImporterCtyDat import = null;
-                Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerCtyDatToolStripMenuItem"), d =>
-                {
-                    if (d is FormImporterCtyDat i)
-                    {
-                        import = i;
-                        Hjaelp.Felt<Button>(import, "buttonGennemse").PerformClick();
-                        Hjaelp.Felt<Button>(import, "buttonImporter").PerformClick();
-                    }
-                    else Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(import, "openFileDialog1"), fil);
-                });
+                ImporterCtyDat(form, fil);
 
                 Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
                 Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);
@@ -241,6 +269,21 @@ namespace FDLog.Tests
                 Assert.Equal("15", oh.Cq);
                 Assert.Equal("18", oh.Itu);
             }
+        }
+
+        private static void ImporterCtyDat(FormFDLog form, string fil)
+        {
+            FormImporterCtyDat import = null;
+            Hjaelp.LukBeskeder(() => Hjaelp.Klik(form, "importerCtyDatToolStripMenuItem"), d =>
+            {
+                if (d is FormImporterCtyDat i)
+                {
+                    import = i;
+                    Hjaelp.Felt<Button>(import, "buttonGennemse").PerformClick();
+                    Hjaelp.Felt<Button>(import, "buttonImporter").PerformClick();
+                }
+                else Hjaelp.VælgFil(Hjaelp.Felt<OpenFileDialog>(import, "openFileDialog1"), fil);
+            });
         }
     }
 }

@@ -2,8 +2,11 @@
  * The rules the log rests on: the points of a QSO, dupes and multipliers, the totals of every
  * contest band and the log file written and read back.
  */
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using FDLog.Interfaces;
 using Hamradio.Enums;
 using Xunit;
@@ -81,12 +84,18 @@ namespace FDLog.Tests
             string[] linjer = File.ReadAllLines(t.Filnavn);
             Assert.Equal(new[] { "REV.: 2", "CALL: OZ1ABC/P" }, linjer.Take(2));
 
+            // Tiden læses som dd-MM-yyyy HH:mm, også på en maskine der skriver måneden først
+            linjer[2] = "03-04-2026 14:05" + linjer[2].Substring(16);
             TestLog ny = new TestLog();
             File.WriteAllLines(ny.Filnavn, linjer);
-            Assert.True(ny.Log.LoadLog(ny.Filnavn));
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try { Assert.True(ny.Log.LoadLog(ny.Filnavn)); }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
 
             IQSO[] qsos = ny.Log.GetAllQSOs().ToArray();
             Assert.Equal(new[] { "DL1ABC", "K1ABC" }, qsos.Select(q => q.Call.Call));
+            Assert.Equal(new DateTime(2026, 4, 3, 14, 5, 0), qsos[0].UTC);
             Assert.Equal(BandType.b20m, qsos[1].Band);
             Assert.Equal(ModeType.SSB, qsos[1].Mode);
             Assert.Equal("59", qsos[1].SendtRST.Rst);

@@ -49,10 +49,6 @@ namespace FDLog
 
         private void comboBoxOperatør_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
-            {
-                comboBoxOperatør.Items.Add(comboBoxOperatør.Text);
-            }
         }
 
         private void comboBoxOperatør_KeyPress(object sender, KeyPressEventArgs e)
@@ -73,8 +69,8 @@ namespace FDLog
                     if (!comboBoxOperatør.Items.Contains(callsign.Call))
                     {
                         comboBoxOperatør.Items.Add(callsign.Call);
-                        m_fdLogSettings.Operatør = callsign.Call;
                     }
+                    m_fdLogSettings.Operatør = callsign.Call;
                 }
                 else
                 {

@@ -294,7 +294,7 @@ namespace FDLog.Entities
                         lstQSO.Add(qWkd);
                     }
 
-                    if (lstQSO.Count > Properties.Settings.Default.MaxWkdB4Vist)
+                    if (lstQSO.Count >= Properties.Settings.Default.MaxWkdB4Vist)
                     {
                         break;
                     }

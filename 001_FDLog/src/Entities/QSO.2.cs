@@ -89,7 +89,7 @@ namespace FDLog.Entities
 
                 // få parset SRDmodtage og SRDsend
                 ModeType modeType = ModeType.cw;
-                modeType = (ModeType)Enum.Parse(typeof(ModeType), substrings[i].Trim());
+                modeType = m_mode;
                 m_sendtRST = new RST(substrings[i++].Trim(), modeType);
 
                 isTrue = int.TryParse(substrings[i++], out this.sendtNr);
@@ -134,10 +134,10 @@ namespace FDLog.Entities
 
                 // QSO datetime
                 string qso_date = ahr.Fields["qso_date"];
-                string time_on = ahr.Fields["time_on"];
+                string time_on = ahr.Fields["time_on"].PadRight(6, '0');
                 string qsoDateTime = qso_date.Substring(6, 2) + "-" + qso_date.Substring(4, 2) + "-" + qso_date.Substring(0, 4) + " " + time_on.Substring(0, 2) + ":" + time_on.Substring(2, 2) + ":" + time_on.Substring(4, 2);
                 DateTime datetimeQso;
-                convOK = DateTime.TryParse(qsoDateTime, out datetimeQso);
+                convOK = DateTime.TryParseExact(qsoDateTime, "dd-MM-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out datetimeQso);
                 if (convOK) m_utc = datetimeQso;
 
                 // RST SendtRST - må ikke omdanne til cw til 599 mm fejlagtigt

@@ -11,6 +11,7 @@ using Hamradio;
 using Hamradio.Enums;
 using Hamradio.Interfaces;
 using System;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using FDLog.Interfaces;
@@ -110,9 +111,9 @@ namespace FDLog.Entities
                 int count = 0;
 
                 // Turns '/' into '-' and '.' into ':' so that variants using those separators
-                // parse like the dd-MM-yyyy HH:mm form ToString writes. A failed parse leaves
-                // m_utc at DateTime.MinValue.
-                succes = DateTime.TryParse(streng[count++].Replace("/", "-").Replace(".", ":"), out m_utc);
+                // parse as the dd-MM-yyyy HH:mm form ToString writes, whatever the culture. A
+                // failed parse leaves m_utc at DateTime.MinValue.
+                succes = DateTime.TryParseExact(streng[count++].Replace("/", "-").Replace(".", ":"), "dd-MM-yyyy HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out m_utc);
 
                 // The line stores the band without its enum prefix, so 'b' is added back: '14   '
                 // trimmed gives 'b14'. An unknown name throws and jumps to the catch.
@@ -182,16 +183,15 @@ namespace FDLog.Entities
 
                 //UTC
                 string sDate = ahr.Fields["qso_date"];
-                string sTime = ahr.Fields["time_on"];
+                string sTime = ahr.Fields["time_on"].PadRight(6, '0');
                 // Rearranges ADIF's yyyyMMdd date and HHmmss time into dd-MM-yyyy HH:mm:ss;
-                // time_on '140512' becomes '14:05:12'. A time_on shorter than six characters
-                // throws at Substring and ends in the catch. If TryParse fails, the timestamp set
-                // by Init stays.
+                // time_on '140512' becomes '14:05:12' and '1405' becomes '14:05:00'. If the parse
+                // fails, the timestamp set by Init stays.
                 string sUTC = sDate.Substring(6, 2) + '-' + sDate.Substring(4, 2) + '-' + sDate.Substring(0, 4) + ' ' +
                     sTime.Substring(0, 2) + ':' + sTime.Substring(2, 2) + ':' + sTime.Substring(4, 2);
 
                 DateTime t;
-                succes = DateTime.TryParse(sUTC, out t);
+                succes = DateTime.TryParseExact(sUTC, "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t);
                 if (succes) m_utc = t;
 
                 //SendtRST

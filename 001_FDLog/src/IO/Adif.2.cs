@@ -77,16 +77,15 @@ namespace FDLog.IO
 
             if (version != "1.0")
             {
-                sb.AppendLine("Genereret af LANMEMEX's Logprogram (C# Rev 3.0)<EOH>");
+                sb.AppendLine("Genereret af LANMEMEX's Logprogram (C# Rev 3.0)");
 
                 //skriver ADDRESS
-                sb.Append(GetMultilineField("ADDRESS", String.Empty));
-                sb.AppendLine("<EOR>");
+                sb.AppendLine(GetMultilineField("ADDRESS", String.Empty));
                 sb.AppendLine();
 
                 //skriver CONTEST_ID
                 sb.Append(GetField("CONTEST_ID", "FDLog"));
-                sb.AppendLine("<EOR>");
+                sb.AppendLine("<EOH>");
                 sb.AppendLine();
             }
 
@@ -204,7 +203,7 @@ namespace FDLog.IO
             
             var regexQso = @"(?<qso>.*<EOR>)";
 
-            foreach (Match m in Regex.Matches(input.Replace("\r\n", "").Replace("<EOR>", "<EOR>\n"), regexQso, options))
+            foreach (Match m in Regex.Matches(Regex.Replace(input.Replace("\r\n", "").Replace("\n", ""), "<EOR>", "<EOR>\n", options), regexQso, options))
             {
                 if(m.Value.ToUpper().Contains("CALL:"))
                 {
@@ -234,29 +233,33 @@ namespace FDLog.IO
             var regexQso_date = GetRegexQso_Date(qsostring, options);
             var regexTime_on = GetRegexTime_On(qsostring, options);
             DateTime utc;
-            bool ok = DateTime.TryParseExact(regexQso_date + regexTime_on, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal, out utc);
+            bool ok = DateTime.TryParseExact(regexQso_date + regexTime_on.PadRight(6, '0'), "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal, out utc);
             if (ok)
             {
                 qso.UTC = utc;
             }
 
             var regexMode = GetRegexMode(qsostring, options);
-            qso.Mode = (Hamradio.Enums.ModeType)Enum.Parse(typeof(Hamradio.Enums.ModeType), regexMode);
+            Enum.TryParse(regexMode, true, out Hamradio.Enums.ModeType mode);
+            qso.Mode = mode;
 
             var regexBand = GetRegexBand(qsostring, options);
-            qso.Band = (Hamradio.Enums.BandType)Enum.Parse(typeof(Hamradio.Enums.BandType), "b" + regexBand);
+            Enum.TryParse("b" + regexBand, true, out Hamradio.Enums.BandType band);
+            qso.Band = band;
 
             var regexRst_sent = GetRegexRst_Sent(qsostring, options);
             qso.SendtRST = new Hamradio.RST(regexRst_sent, qso.Mode);
 
             var regexSTX = GetRegexSTX(qsostring, options);
-            qso.SendtNr = int.Parse(regexSTX);
+            int.TryParse(regexSTX, out int stx);
+            qso.SendtNr = stx;
 
             var regexRst_rcvd = GetRegexRst_Rcvd(qsostring, options);
             qso.ModtRST = new Hamradio.RST(regexRst_rcvd, qso.Mode);
             
             var regexSRX = GetRegexSRX(qsostring, options);
-            qso.ModtNr = int.Parse(regexSRX);
+            int.TryParse(regexSRX, out int srx);
+            qso.ModtNr = srx;
 
             var regexOp = GetRegexOperator(qsostring, options);
             qso.Operatør = regexOp;

@@ -183,11 +183,11 @@ namespace FDLog.IO
             result.Clear();
             IQSO qso = null;
             string pattern = @"(?<qso>.*<EOR>)"; 
-            // Removing every CRLF puts the whole file on one line, and adding a newline after each
-            // <EOR> then gives one record per line. Since '.' stops at a newline, each match is
-            // exactly one record. Any header text lands at the front of the first match, which
-            // does no harm because fields are found by tag.
-            foreach (Match match in Regex.Matches(input.Replace("\r\n","").Replace("<EOR>","<EOR>\n"), pattern, options))
+            // Removing every line break puts the whole file on one line, and adding a newline after
+            // each <EOR>, in any case, then gives one record per line. Since '.' stops at a newline,
+            // each match is exactly one record. Any header text lands at the front of the first
+            // match, which does no harm because fields are found by tag.
+            foreach (Match match in Regex.Matches(Regex.Replace(input.Replace("\r\n","").Replace("\n",""), "<EOR>", "<EOR>\n", options), pattern, options))
             {
                 // Matches without a CALL field are skipped; a record whose parse fails still adds
                 // null to the list.
@@ -216,17 +216,17 @@ namespace FDLog.IO
                 var _rexTimeOn = GetRegexTime_On(qsostring, options);
                 DateTime _dt;
                 // Date and time are joined and must form exactly 14 digits, e.g. "20240622" +
-                // "143015". If parsing fails, UTC keeps the value the new QSO started with.
-                bool success = DateTime.TryParseExact(_rexQsoDate + _rexTimeOn, "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _dt);
+                // "143015"; a time of hours and minutes only gets 00 seconds. If parsing fails, UTC
+                // keeps the value the new QSO started with.
+                bool success = DateTime.TryParseExact(_rexQsoDate + _rexTimeOn.PadRight(6, '0'), "yyyyMMddHHmmss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out _dt);
                 if (success)
                 {
                     _qso.UTC = _dt;
                 }
                 var _rexMode = GetRegexMode(qsostring, options);
-                // Enum.Parse needs the text to name a ModeType member with matching case. An
-                // unknown or missing mode throws, which leads to the catch below and a null
-                // result.
-                _qso.Mode = (ModeType)Enum.Parse(typeof(ModeType), _rexMode);
+                // Enum.Parse needs the text to name a ModeType member, in any case. An unknown or
+                // missing mode throws, which leads to the catch below and a null result.
+                _qso.Mode = (ModeType)Enum.Parse(typeof(ModeType), _rexMode, true);
                 var _rexBand = GetRegexBand(qsostring, options);
                 // The band value is lowercased and prefixed, so "80M" becomes "b80m". A missing
                 // band gives just "b", which throws.

@@ -190,7 +190,7 @@ namespace FDLog.IO
         /// <returns>indsætter aflæste i adif felterne og lapper resten ind i QSO objektet</returns>
         public IQSO CabrilloToQSO(string cabrillo)
         {
-            string pattern = @"QSO:\s+(?<freq>\d+)\s+(?<mo>\w{2})\s(?<date>\d{4}-\d{2}-\d{2})\s(?<time>\d{4})\s+(?<mycall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<sendtrst>\d{2,3})\s+(?<sendtnr>\d+)\s+(?<hiscall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<modtrst>\d{2,3})\s+(?<modtnr>\d+)\s+";
+            string pattern = @"QSO:\s+(?<freq>\d+)\s+(?<mo>\w{2})\s(?<date>\d{4}-\d{2}-\d{2})\s(?<time>\d{4})\s+(?<mycall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<sendtrst>\d{2,3})\s+(?<sendtnr>\d+)\s+(?<hiscall>[A-Z,Æ,Ø,Å,0-9,\/]+)\s+(?<modtrst>\d{2,3})\s+(?<modtnr>\d+)\s+(?<opr>[A-Z,Æ,Ø,Å,0-9,\/]*)";
 
             IQSO qso = new QSO();
 

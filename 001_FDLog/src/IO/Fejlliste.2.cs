@@ -16,7 +16,7 @@ namespace FDLog.IO
         private ILog m_log = null;
         private IFDLogSettings m_fDLogSettings = null;
         bool ikkeVist = false;
-        string gemCall = string.Empty;
+        IQSO gemQso = null;
         #endregion
         #region public Metoder
 
@@ -35,6 +35,7 @@ namespace FDLog.IO
         {
             StringBuilder sb = new StringBuilder();
             sb.Length = 0;
+            gemQso = null;
             if (!GetSortedList(out SortedList<string, IQSO> sortedQsoList))
             {
                 return "SortedList kunne ikke opbygges.";
@@ -93,14 +94,15 @@ namespace FDLog.IO
 
         private void VisFejl(StringBuilder sb, IQSO qSO, string fejl)
         {
-            if (gemCall != qSO.Call.StrippedCall)
+            if (gemQso != qSO)
             {
-                ikkeVist = false;
-                gemCall = qSO.Call.StrippedCall;
+                ikkeVist = true;
+                gemQso = qSO;
             }
             if (ikkeVist)
             {
                 sb.AppendLine(qSO.ToString()); sb.AppendLine();
+                ikkeVist = false;
             }
             sb.AppendLine(fejl);
         }

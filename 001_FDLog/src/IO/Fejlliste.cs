@@ -2,8 +2,7 @@
  * Builds a plain-text error report for the whole log. Hent sorts every QSO by its FejlHeader and
  * writes a title line. It then walks each band in BandList.bandTypeList and each ModeGroup value,
  * writing a banner for each pair and running SkrivFejl over that pair's QSOs. Each failed check
- * goes to VisFejl, which prints the QSO itself once before its messages, using gemCall shared
- * across all checks and groups.
+ * goes to VisFejl, which prints the QSO itself once before its messages, using gemQso.
  */
 using FDLog.Entities;
 using FDLog.Interfaces;
@@ -22,10 +21,10 @@ namespace FDLog.IO
 		private ILog m_log = null;
         private IFDLogSettings m_fDLogSettings = null;
         /// <summary>
-        /// Stripped call of the QSO whose header was printed last; it starts empty, so the first
-        /// error always prints a header.
+        /// The QSO whose header was printed last; Hent clears it, so the first error always prints
+        /// a header.
         /// </summary>
-        private string gemCall = string.Empty;
+        private IQSO gemQso = null;
 
 		#endregion Private Fields
 
@@ -50,6 +49,7 @@ namespace FDLog.IO
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Length = 0;
+			gemQso = null;
 			SortedList<string,IQSO> sortedQsoList;
 			if (!GetSortedList(out sortedQsoList))
 			{
@@ -134,12 +134,10 @@ namespace FDLog.IO
 
 		private void VisFejl(StringBuilder sb, IQSO qSO, string fejl)
 		{
-			// gemCall is never reset between QSOs, groups or calls to Hent. A run of messages for
-			// the same stripped call therefore shares one header, even when the messages come from
-			// different QSOs.
-			if (gemCall != qSO.Call.StrippedCall)
+			// Each QSO gets its own header before its first message, also when two QSOs share a call.
+			if (gemQso != qSO)
 			{
-				gemCall = qSO.Call.StrippedCall;
+				gemQso = qSO;
 				sb.AppendLine();
 				sb.AppendLine(qSO.ToString());
 				sb.AppendLine();

@@ -53,8 +53,11 @@ namespace FDLog.IO
             printQsoNr = 0;
             printQsoAntal = m_Log.MakeSortedLogList();
             IQSO q = m_Log.GetNextQSOTilUdskrift(0);
-            bandtype = q.Band;
-            modegroup = q.ModeGroup;
+            if (q != null)
+            {
+                bandtype = q.Band;
+                modegroup = q.ModeGroup;
+            }
         }
         // The PrintPage event is raised for each page to be printed.
         public void PrintPage(PrintPageEventArgs e)

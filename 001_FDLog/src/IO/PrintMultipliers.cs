@@ -31,6 +31,10 @@ namespace FDLog.IO
         /// </summary>
         Dictionary<string, int> kolonner = new Dictionary<string, int>();
         MultiplierList m_multiplierList = null;
+        /// <summary>
+        /// The row the next page starts from; 0 when the list is printed to its end.
+        /// </summary>
+        int m_næsteRække = 0;
 
         public PrintMultipliers( Font font, ILog log, IFDLogSettings fDLogSettings, IEdrStationer edrStationer, ILogEgenskaber logEgenskaber )
         {
@@ -59,6 +63,7 @@ namespace FDLog.IO
             Header( h, ref pt1, myCall );
 
             PrintMultiplierList( h, pt1, MultiplierList.Bands, MultiplierList.Modes, m_multiplierList.MultiplierDictionary, m_multiplierList.Kvp );
+            e.HasMorePages = m_næsteRække > 0;
         }
 
         public void Init(PrintPageEventArgs e)
@@ -143,15 +148,17 @@ namespace FDLog.IO
         /// <summary>
         /// Draws entry number count of every band/mode list on one row, then moves down a row. The
         /// loop goes on while any list had an entry at that index. For lists of lengths 3 and 1,
-        /// rows 0 to 2 are drawn, and pass 3 draws nothing and ends the loop. Every band/mode pair
-        /// must be a key in MultiplierDictionary, or the indexer throws.
+        /// rows 0 to 2 are drawn, and pass 3 draws nothing and ends the loop. When the page is full,
+        /// the loop ends and the next page starts at m_næsteRække. Every band/mode pair must be a
+        /// key in MultiplierDictionary, or the indexer throws.
         /// </summary>
         private void PrintMultiplierList( int h, Point pt1, List<BandType> bands, List<ModeGroup> modes, Dictionary <KeyValuePair<BandType, ModeGroup>, List<string>> multiplierDictionary, KeyValuePair<BandType, ModeGroup> kvp )
         {
             Brush brush = new SolidBrush( Color.Black );
             pt1.Y += h;
             pt1.Y += h;
-            int count = 0;
+            int count = m_næsteRække;
+            m_næsteRække = 0;
 
             bool printNext = false;
             do
@@ -177,6 +184,12 @@ namespace FDLog.IO
                 count++;
                 // Stops after row index 500 even if some list is longer.
                 if ( count > 500 ) printNext = false;
+                // A full page goes on from this row on the next page.
+                if ( printNext && pt1.Y + h > prtRect.Bottom )
+                {
+                    m_næsteRække = count;
+                    printNext = false;
+                }
             } while ( printNext );
         }
     }
