@@ -21,6 +21,8 @@ namespace FDLog.Tests
             Assert.Equal("England", t.Factory.GetCallsign("M0ABC").Land.Landenavn);
             Assert.Equal("NA", t.Factory.GetCallsign("W1AW").Land.Kontinent);
             Assert.Equal("Ukendt", t.Factory.GetCallsign("ZZ1ABC").Land.Landenavn);
+            // Et lager bygget uden at indlæse henter landedata ved første opslag
+            Assert.Equal("Germany", new CTY.CtyDataStore().GetLand("DL1ABC").Landenavn);
         }
 
         [Fact]

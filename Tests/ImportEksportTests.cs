@@ -257,9 +257,13 @@ namespace FDLog.Tests
                 string fil = Path.Combine(Hjaelp.FilesDirectory, "ny cty.dat");
                 File.WriteAllLines(fil, File.ReadAllLines(Path.Combine(Hjaelp.FilesDirectory, "cty.dat")).Concat(new[] {
                     "Finland:                  15:  18:  EU:   63.78:   -27.08:    -2.0:  OH:",
-                    "    OF,OG,OH,OI,OJ;" }));
+                    "    OF,OG,OH,OI,OJ(16)[19];" }));
 
-                ImporterCtyDat(form, fil);
+                // Tallene læses med punktum, også på en maskine der bruger punktum som decimaltegn
+                System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try { ImporterCtyDat(form, fil); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
 
                 Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
                 Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);
@@ -268,6 +272,11 @@ namespace FDLog.Tests
                 RefPrefix oh = gemt.RefPrefixes.RefPrefixList.Single(p => p.SubPrefix == "OH");
                 Assert.Equal("15", oh.Cq);
                 Assert.Equal("18", oh.Itu);
+                RefPrefix oj = gemt.RefPrefixes.RefPrefixList.Single(p => p.SubPrefix == "OJ");
+                Assert.Equal("16", oj.Cq);
+                Assert.Equal("19", oj.Itu);
+                Assert.Equal(63.78f, gemt.GetLand("OH1ABC").Lattitude);
+                Assert.Equal(-2.0f, gemt.GetLand("OH1ABC").UtcOffset);
             }
         }
 

@@ -61,6 +61,10 @@ namespace CTY
 
         public Land GetLand(string strippedCall, bool dxcc = true)
         {
+            if (m_refPrefixes == null || m_lande == null)
+            {
+                this.Load();
+            }
             string prefix = m_refPrefixes.GetMainPrefix(strippedCall);
             Land land = m_lande.GetLand(prefix, dxcc);
 

@@ -82,11 +82,13 @@ namespace CTY
             StreamReader streamReader = null;
             try
             {
-                streamReader = File.OpenText(this.openFileDialog1.FileName);
+                streamReader = File.OpenText(this.textBoxFilnavn.Text);
             }
             catch (FileNotFoundException exc)
             {
-                MessageBox.Show(this, this.openFileDialog1.FileName + " ikke fundet. Grund: " + exc.Message, "Importer cty.dat");
+                MessageBox.Show(this, this.textBoxFilnavn.Text + " ikke fundet. Grund: " + exc.Message, "Importer cty.dat");
+                this.buttonLuk.Enabled = true;
+                this.buttonImporter.Enabled = true;
                 return;
             }
             this.progressBar1.Maximum = (int)streamReader.BaseStream.Length;
@@ -181,13 +183,13 @@ namespace CTY
                             startAt = prefix.IndexOf("(") + 1;
                             endAt = prefix.IndexOf(")") - startAt;
 
-                            itu_mainpfx = prefix.Substring(startAt, endAt).PadLeft(2, '0');
+                            cq_mainpfx = prefix.Substring(startAt, endAt).PadLeft(2, '0');
                         }
                         if (prefix.Contains("["))
                         {
                             startAt = prefix.IndexOf("[") + 1;
                             endAt = prefix.IndexOf("]") - startAt;
-                            cq_mainpfx = prefix.Substring(startAt, endAt).PadLeft(2, '0');
+                            itu_mainpfx = prefix.Substring(startAt, endAt).PadLeft(2, '0');
                         }
 
                         // Fjern paranteser og betegnelser i bunden af præfix
@@ -223,7 +225,7 @@ namespace CTY
                         }
 
                         prefix = prefix.PadRight(sizeOfField, 'å');
-                        refPrefix = new RefPrefix(land.MainPrefix, prefix, itu, cq);
+                        refPrefix = new RefPrefix(land.MainPrefix, prefix, itu_mainpfx, cq_mainpfx);
                         refPrefix.DebugPrint();
 
                         m_refPrefixes.Add(refPrefix);

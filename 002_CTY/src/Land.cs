@@ -130,7 +130,7 @@ namespace CTY
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (m_mainPrefix ?? string.Empty).GetHashCode();
         }
 
         /// <summary>

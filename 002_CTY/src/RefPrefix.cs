@@ -98,7 +98,7 @@ namespace CTY
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (m_subPrefix ?? string.Empty).GetHashCode();
         }
 
         public string ToShortString()

@@ -1,5 +1,6 @@
 using CTY.Common;
 using System;
+using System.Globalization;
 
 namespace CTY.IO
 {
@@ -8,21 +9,21 @@ namespace CTY.IO
         public static void GetUtcOffset(string linie, out float utcOffset)
         {
             string uTcOffset = linie.Substring(61, 5).Trim();
-            uTcOffset = uTcOffset.Substring(0, uTcOffset.IndexOf(".")) + "," + uTcOffset.Substring(uTcOffset.IndexOf(".") + 1);
+            uTcOffset = uTcOffset.Substring(0, uTcOffset.IndexOf(".")) + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + uTcOffset.Substring(uTcOffset.IndexOf(".") + 1);
             utcOffset = float.Parse(uTcOffset);
         }
 
         public static void GetLongtitude(string linie, out float longtidtude)
         {
             string primarylongitude = linie.Substring(50, 7).Trim();
-            primarylongitude = primarylongitude.Substring(0, primarylongitude.IndexOf(".")) + "," + primarylongitude.Substring(primarylongitude.IndexOf(".") + 1);
+            primarylongitude = primarylongitude.Substring(0, primarylongitude.IndexOf(".")) + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + primarylongitude.Substring(primarylongitude.IndexOf(".") + 1);
             longtidtude = float.Parse(primarylongitude);
         }
 
         public static void GetLattitude(string linie, out float lattitude)
         {
             string latitude = linie.Substring(40, 7).Trim();
-            latitude = latitude.Substring(0, latitude.IndexOf(".")) + "," + latitude.Substring(latitude.IndexOf(".") + 1);
+            latitude = latitude.Substring(0, latitude.IndexOf(".")) + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + latitude.Substring(latitude.IndexOf(".") + 1);
             lattitude = float.Parse(latitude);
         }
 
@@ -57,7 +58,7 @@ namespace CTY.IO
 
         internal static void GetIsDxcc(string mainPrefix, out bool dxccLand)
         {
-            dxccLand = mainPrefix.StartsWith("*");
+            dxccLand = !mainPrefix.StartsWith("*");
         }
     }
 }          
