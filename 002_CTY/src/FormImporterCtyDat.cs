@@ -87,8 +87,6 @@ namespace CTY
             catch (FileNotFoundException exc)
             {
                 MessageBox.Show(this, this.textBoxFilnavn.Text + " ikke fundet. Grund: " + exc.Message, "Importer cty.dat");
-                this.buttonLuk.Enabled = true;
-                this.buttonImporter.Enabled = true;
                 return;
             }
             this.progressBar1.Maximum = (int)streamReader.BaseStream.Length;
