@@ -74,9 +74,10 @@ namespace Hamradio
                 return;
             }
             // FileMode.Create overwrites an existing file, so its old contents are gone as soon as
-            // the stream opens, even if serialization then fails.
-            FileStream writer = new FileStream(xmlfil, FileMode.Create);
+            // the stream opens, even if serialization then fails. The serializer is made first, so
+            // a type it cannot handle leaves the file alone.
             XmlSerializer ser = new XmlSerializer(typeof(OwnerInfo));
+            FileStream writer = new FileStream(xmlfil, FileMode.Create);
 
             try
             {
@@ -84,7 +85,7 @@ namespace Hamradio
                 // included.
                 ser.Serialize(writer, this);
             }
-            catch (SerializationException se)
+            catch (InvalidOperationException se)
             {
                 MessageBox.Show("Kunne ikke gemme Ejerdatafilen " + xmlfil + ". Grund: " + se.Message);
                 // After the message the exception goes on to the caller; the finally block still
@@ -117,6 +118,8 @@ namespace Hamradio
                     callsign = instance.callsign;
                     navn = instance.navn;
                     adresse = instance.adresse;
+                    klubNavn = instance.klubNavn;
+                    iotaLocator = instance.iotaLocator;
                     iotaIsland = instance.iotaIsland;
                     qraLocator = instance.qraLocator;
                     ituZone = instance.ituZone;

@@ -146,7 +146,7 @@ namespace Hamradio
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (rst ?? string.Empty).GetHashCode();
         }
 
         public override string ToString()

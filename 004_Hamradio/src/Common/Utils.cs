@@ -47,6 +47,7 @@ namespace Hamradio.Common
                 case BandType.b12m: return 24890;
                 case BandType.b10m: return 28000;
                 case BandType.b6m: return 50000;
+                case BandType.b4m: return 70000;
                 default: return 0;
             }
         }
