@@ -37,9 +37,13 @@ namespace FellesForms
         protected virtual void SetTextHeight()
         {
             // The font height in pixels equals the client height, so the designer's 90-pixel
-            // client area gives 90-pixel text.
+            // client area gives 90-pixel text. A window with no client height (minimized or
+            // dragged to its least) keeps its text as it is.
+            if (this.ClientSize.Height == 0) return;
+            Font gammel = font;
             font = new Font(fontFamily, this.ClientSize.Height, FontStyle.Bold, GraphicsUnit.Pixel);
             labelText.Font = font;
+            gammel?.Dispose();
             SetFormWidth();
         }
 
@@ -48,6 +52,7 @@ namespace FellesForms
             Graphics g = this.CreateGraphics();
             // measure text size
             this.Width = (int)g.MeasureString(labelText.Text, labelText.Font).Width;
+            g.Dispose();
         }
 
         public virtual void SetLabelText(string s)
