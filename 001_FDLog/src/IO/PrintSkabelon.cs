@@ -114,7 +114,7 @@ namespace FDLog.IO
         {
             Brush brush = new SolidBrush( Color.Black );
             string s = "Side " + ++sidenr;
-            pt1 = new Point( prtRect.X, prtRect.Bottom -graphics.MeasureString( s, fontTekster ).ToSize().Width);
+            pt1 = new Point( prtRect.X, prtRect.Bottom -graphics.MeasureString( s, fontTekster ).ToSize().Height);
             pt2 = new Point( prtRect.Right, pt1.Y );
             graphics.DrawLine( p, pt1, pt2 );
 
