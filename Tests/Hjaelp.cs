@@ -1,6 +1,7 @@
 /*
  * Helpers for the tests: the data files in place as the program's start puts them, message boxes
- * closed and their texts kept, a log joined of the program's own classes, and private fields read.
+ * closed and their texts kept, a log joined of the program's own classes, private fields read and
+ * another culture set for a while.
  */
 using System;
 using System.Collections.Generic;
@@ -83,6 +84,17 @@ namespace FDLog.Tests
         {
             Felt<ComboBox>(dialog, "fileNameComboBox").Text = Path.GetFullPath(filnavn);
             typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Kører handlingen med maskinens sprog sat til det givne, og sætter det tilbage bagefter.
+        /// </summary>
+        public static void MedKultur(string navn, Action handling)
+        {
+            System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(navn);
+            try { handling(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
         }
 
         public static T Felt<T>(object o, string navn)

@@ -260,10 +260,7 @@ namespace FDLog.Tests
                     "    OF,OG,OH,OI,OJ(16)[19];" }));
 
                 // Tallene læses med punktum, også på en maskine der bruger punktum som decimaltegn
-                System.Globalization.CultureInfo kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
-                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
-                try { ImporterCtyDat(form, fil); }
-                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
+                Hjaelp.MedKultur("en-US", () => ImporterCtyDat(form, fil));
 
                 Assert.Equal("Finland", factory.GetCallsign("OH1ABC").Land.Landenavn);
                 Assert.Equal("Germany", factory.GetCallsign("DL1ABC").Land.Landenavn);

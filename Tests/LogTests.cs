@@ -3,10 +3,8 @@
  * contest band and the log file written and read back.
  */
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using FDLog.Interfaces;
 using Hamradio.Enums;
 using Xunit;
@@ -88,10 +86,7 @@ namespace FDLog.Tests
             linjer[2] = "03-04-2026 14:05" + linjer[2].Substring(16);
             TestLog ny = new TestLog();
             File.WriteAllLines(ny.Filnavn, linjer);
-            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            try { Assert.True(ny.Log.LoadLog(ny.Filnavn)); }
-            finally { Thread.CurrentThread.CurrentCulture = kultur; }
+            Hjaelp.MedKultur("en-US", () => Assert.True(ny.Log.LoadLog(ny.Filnavn)));
 
             IQSO[] qsos = ny.Log.GetAllQSOs().ToArray();
             Assert.Equal(new[] { "DL1ABC", "K1ABC" }, qsos.Select(q => q.Call.Call));

@@ -8,7 +8,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Hamradio.Entities;
 
