@@ -93,18 +93,18 @@ namespace FDLog
             OperatorEntering = true;
         }
 
-        private List<string> Read(IFDLogSettings m_FDLogSettings)
+        private List<string> Read(IFDLogSettings fdLogSettings)
         {
             try
             {
-                List<string> h = new List<string>();
-                string filnavn = Path.Combine(m_FDLogSettings.LogBibliotek, "operator.txt");
+                List<string> opList = new List<string>();
+                string filnavn = Path.Combine(fdLogSettings.LogBibliotek, "operator.txt");
                 if (File.Exists(filnavn))
                 {
                     string[] linjer = File.ReadAllLines(filnavn);
-                    h.AddRange(linjer);
+                    opList.AddRange(linjer);
                 }
-                return h;
+                return opList;
             }
             catch (Exception e)
             {
