@@ -19,13 +19,13 @@ namespace FDLog.Entities
         public void Init()
         {            
             Clear();
-            foreach (var modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
+            foreach (ModeGroup modeGroup in System.Enum.GetValues(typeof(ModeGroup)))
             {
-                AddToDictionary(BandType.b15m, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.b80m, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.b40m, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.b20m, (ModeGroup)modeGroup);
-                AddToDictionary(BandType.b10m, (ModeGroup)modeGroup);
+                AddToDictionary(BandType.b15m, modeGroup);
+                AddToDictionary(BandType.b80m, modeGroup);
+                AddToDictionary(BandType.b40m, modeGroup);
+                AddToDictionary(BandType.b20m, modeGroup);
+                AddToDictionary(BandType.b10m, modeGroup);
             }
         }
         private void AddToDictionary(BandType band, ModeGroup mode)
@@ -46,7 +46,7 @@ namespace FDLog.Entities
             m_DictionaryMultiplier.Clear();
         }
         /// <summary>
-        /// Funktion n√•r et QSO skal tilf√łjes
+        /// Funktion når et QSO skal tilføjes
         /// </summary>
         /// <param name="qso">Indtastet QSO</param>
         public void Add(IQSO qso)
@@ -55,9 +55,9 @@ namespace FDLog.Entities
         }
 
         /// <summary>
-        /// Funktion n√•r et QSO skal tilf√łjes
+        /// Funktion når et QSO skal tilføjes
         /// </summary>
-        /// <param name="band">B√•nd</param>
+        /// <param name="band">Bånd</param>
         /// <param name="modegroup">ModeGroup</param>
         /// <param name="point">Point of QSO</param>
         /// <param name="multiplier">True hvis der er en multipier for QSO</param>
@@ -78,10 +78,10 @@ namespace FDLog.Entities
             }
         }
         /// <summary>
-        /// Funktion til at hente antal point for et angivet b√•nd og mode
+        /// Funktion til at hente antal point for et angivet bånd og mode
         /// </summary>
-        /// <param name="band">B√•nd</param>
-        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <param name="band">Bånd</param>
+        /// <param name="modeGroup">Mødegruppe</param>
         /// <returns>Antal point</returns>
         public int GetBandModePoints(BandType band, ModeGroup modeGroup)
         {
@@ -91,7 +91,6 @@ namespace FDLog.Entities
             }
             else
             {
-                int points = 0;
                 m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
                 if (!m_DictionaryPoint.ContainsKey(m_kvp))
                 {
@@ -99,16 +98,15 @@ namespace FDLog.Entities
                 }
                 else
                 {
-                    points = m_DictionaryPoint[m_kvp];
-                    return points;
+                    return m_DictionaryPoint[m_kvp];
                 }
             }
         }
         /// <summary>
-        /// Funktion til at hente antal multipliers for et angivet b√•nd og mode
+        /// Funktion til at hente antal multipliers for et angivet bånd og mode
         /// </summary>
-        /// <param name="band">B√•nd</param>
-        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <param name="band">Bånd</param>
+        /// <param name="modeGroup">Mødegruppe</param>
         /// <returns>Antal multipliers</returns>
         public int GetBandModeMultipliers(BandType band, ModeGroup modeGroup)
         {
@@ -118,7 +116,6 @@ namespace FDLog.Entities
             }
             else
             {
-                int multipliers = 0;
                 m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
                 if (!m_DictionaryMultiplier.ContainsKey(m_kvp))
                 {
@@ -126,16 +123,15 @@ namespace FDLog.Entities
                 }
                 else
                 {
-                    multipliers = m_DictionaryMultiplier[m_kvp];
-                    return multipliers;
+                    return m_DictionaryMultiplier[m_kvp];
                 }
             }
         }
         /// <summary>
-        /// Funktion til at hente antal point p√• tvers slagene for et bestemt b√•nd og et bestemt mode
+        /// Funktion til at hente antal point på tvers slagene for et bestemt bånd og et bestemt mode
         /// </summary>
-        /// <param name="band">B√•nd</param>
-        /// <param name="modeGroup">M√łdegruppe</param>
+        /// <param name="band">Bånd</param>
+        /// <param name="modeGroup">Mødegruppe</param>
         /// <returns>Totalsum for points * multipliers</returns>
         public int GetBandModeTotal(BandType band, ModeGroup modeGroup)
         {
@@ -149,17 +145,15 @@ namespace FDLog.Entities
             }
             else
             {
-                int total = 0;
                 m_kvp = new KeyValuePair<BandType, ModeGroup>(band, modeGroup);
-                total = m_DictionaryPoint[m_kvp] * m_DictionaryMultiplier[m_kvp];
-                return total;
+                return m_DictionaryPoint[m_kvp] * m_DictionaryMultiplier[m_kvp];
             }
         }
         /// <summary>
-        /// Funktion til at hente antal points multipliceret p√• tvers af m√łdegrupperne i et bestemt b√•nd
+        /// Funktion til at hente antal points multipliceret på tvers af mødegrupperne i et bestemt bånd
         /// </summary>
-        /// <param name="band">B√•nd</param>
-        /// <returns>Alle points for alle m√łdegrupper * alle multipliers for alle m√łdegrupper</returns>
+        /// <param name="band">Bånd</param>
+        /// <returns>Alle points for alle mødegrupper * alle multipliers for alle mødegrupper</returns>
         public int GetBandTotal(BandType band)
         {
             int totalSum = 0;
@@ -171,7 +165,7 @@ namespace FDLog.Entities
             return totalSum;
         }
         /// <summary>
-        /// Funktion til at hente antal point p√• tvers af alle b√•nd og alle m√łder
+        /// Funktion til at hente antal point på tvers af alle bånd og alle møder
         /// </summary>
         /// <returns>Antal point</returns>
         public int GetAllBandsTotalPoints()
@@ -216,16 +210,12 @@ namespace FDLog.Entities
         }
 
         /// <summary>
-        /// Funktion til at hente totalsum for point * multipliers p√• tv√¶rs af b√•nd og m√łde
+        /// Funktion til at hente totalsum for point * multipliers på tværs af bånd og møde
         /// </summary>
         /// <returns>Totalsum for point * multipliers</returns>
         public int GetTotalSum()
         {
-            int sum = 0;
-            int points = GetAllBandsTotalPoints();
-            int multipliers = GetAllBandsTotalMultipliers();
-            sum = points * multipliers;
-            return sum;
+            return GetAllBandsTotalPoints() * GetAllBandsTotalMultipliers();
         }
     }
 }
