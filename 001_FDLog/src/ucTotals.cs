@@ -26,7 +26,7 @@ namespace FDLog
                     int multipliers = logTotaler.GetBandModeMultipliers(band, modeGroup);
                     int points = logTotaler.GetBandModePoints(band, modeGroup);
                     listViewTotals.Items.Add(new ListViewItem(new string[] {
-                        IO.Utils.s(band), modeGroup.ToString(), multipliers.ToString(), points.ToString(), (points * multipliers).ToString() }));
+                        IO.Utils.GetBandTekst(band), modeGroup.ToString(), multipliers.ToString(), points.ToString(), (points * multipliers).ToString() }));
                 }
             }
             listViewTotals.Items.Add(new ListViewItem(new string[] {

@@ -39,7 +39,7 @@ namespace FDLog.IO
         /// same label forms the anchor name, the link target and the heading, so these three always
         /// agree.
         /// </summary>
-        private string s(BandType b)
+        private string GetBandTekst(BandType b)
         {
             return b.ToString().Substring(1);
         }
@@ -87,7 +87,7 @@ namespace FDLog.IO
                     // The href is the band label followed directly by the mode group with no
                     // separator, which matches the anchor name written by DanHtmHoved. The
                     // trailing comma and space leave a separator before the final Summary link.
-                    sb.Append(string.Format("<a href=\"#{0}{1}\"> {2} {3}</a>, ", s(bt), mt, s(bt), mt));
+                    sb.Append(string.Format("<a href=\"#{0}{1}\"> {2} {3}</a>, ", GetBandTekst(bt), mt, GetBandTekst(bt), mt));
                     // The newline only breaks the HTML source after each band's Digi link; inside
                     // the paragraph a browser renders it as a space.
                     if (mt == ModeGroup.DIGI)
@@ -113,8 +113,8 @@ namespace FDLog.IO
         {
             // The anchor name is written unquoted as band label plus group name, the target of the
             // matching link in the link list.
-            sb.Append(string.Format("<a name={0}{1}></a><a href=\"#top\">Top</a>", s(band), group));
-            sb.Append(string.Format("<h3 align=\"center\">{0} {1}</h3>", s(band), group));
+            sb.Append(string.Format("<a name={0}{1}></a><a href=\"#top\">Top</a>", GetBandTekst(band), group));
+            sb.Append(string.Format("<h3 align=\"center\">{0} {1}</h3>", GetBandTekst(band), group));
             // The pre block makes the browser keep the fixed-width padding of the rows below, so
             // the fields line up as columns.
             sb.Append("<pre>");
@@ -289,7 +289,7 @@ namespace FDLog.IO
             sb.Append("<TR ALIGN=\"Center\">");
             if (group == ModeGroup.CW)
             {
-                sb.AppendLine(string.Format("<TD ROWSPAN=\"3\">{0}<TD>{1}<TD>", s(band), group));
+                sb.AppendLine(string.Format("<TD ROWSPAN=\"3\">{0}<TD>{1}<TD>", GetBandTekst(band), group));
             }
             else
             {

@@ -66,7 +66,7 @@ namespace FDLog.IO
         {
             sb.Append("".PadLeft(7));
             // Utils.s supplies the band label used in the section heading.
-            sb.AppendLine(string.Format("{0} {1}", Utils.s(band), group));
+            sb.AppendLine(string.Format("{0} {1}", Utils.GetBandTekst(band), group));
             sb.AppendLine();
         }
 

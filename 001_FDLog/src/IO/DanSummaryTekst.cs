@@ -103,7 +103,7 @@ namespace FDLog.IO
             if (group == ModeGroup.CW)
             {
                 // The ?? fallback gives PadLeft an empty string when Utils.s returns null.
-                sb.Append((Utils.s(band) ?? "").PadLeft(m_margen));
+                sb.Append((Utils.GetBandTekst(band) ?? "").PadLeft(m_margen));
                 sb.Append(string.Format(" {0}", group).PadRight(8));
             }
             else

@@ -187,7 +187,7 @@ namespace FDLog.IO
             {
                 pt1.Y += h;
                 pt1.X = kolonner["band"];
-                graphics.DrawString( Utils.s(band), m_fontLogListe, brush, pt1 );
+                graphics.DrawString( Utils.GetBandTekst(band), m_fontLogListe, brush, pt1 );
             }
             pt1.X = kolonner["mode"];
             graphics.DrawString( string.Format( " {0}", group ), m_fontLogListe, brush, pt1 );

@@ -31,9 +31,9 @@ namespace FDLog.IO
             return sb;
         }
         /// <summary>
-        /// Drops the first character of the enum name, for example B80m becomes "80m".
+        /// Drops the first character of the enum name, for example b80m becomes "80m".
         /// </summary>
-        public static string s(BandType b)
+        public static string GetBandTekst(BandType b)
         {
             return b.ToString().Substring( 1 );
         }
