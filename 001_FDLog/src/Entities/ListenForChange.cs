@@ -30,8 +30,6 @@ namespace FDLog.Entities
     {
         public event EventHandler<UDPEventArgs> NewMessageReceived;
 
-        UdpClient Client = null;
-
         // The port we are going to listen to.
 
         int m_port = 2237;
@@ -65,10 +63,10 @@ namespace FDLog.Entities
                 // that exception.
                 while ( true )
                 {
-                    var RetVal = await client.ReceiveAsync();
+                    var result = await client.ReceiveAsync();
                     // Subscribers get the payload bytes only; the sender's endpoint in the result
                     // is not passed on.
-                    NewMessageReceived?.Invoke( this, new UDPEventArgs( RetVal.Buffer ) );
+                    NewMessageReceived?.Invoke( this, new UDPEventArgs( result.Buffer ) );
                 }
             }
         }

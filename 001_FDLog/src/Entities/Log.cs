@@ -241,7 +241,7 @@ namespace FDLog.Entities
             ICallsign c = m_callsignFactory.GetCallsign(call);
 
             string h = QSO.HeaderString(m_FDLogSettings.Band, Utils.GetModeGroup(m_FDLogSettings.Mode), c.StrippedCall);
-            bool erDublet = ErDublet(h); ;
+            bool erDublet = ErDublet(h);
             return erDublet;
         }
         public bool CheckForDupe(IQSO qso)
@@ -547,7 +547,7 @@ namespace FDLog.Entities
         {
             if (printQsoNr < m_logList.Count)
             {
-                return m_sortedLogList.ToList()[printQsoNr];
+                return m_sortedLogList[printQsoNr];
             }
             else
                 return null;
@@ -606,8 +606,8 @@ namespace FDLog.Entities
             ILand land = m_CtyDataStore.GetLand(call);
             if (land != null)
             {
-                LandEventArgs land1 = new LandEventArgs(land);
-                OnLandChanged(land1);
+                LandEventArgs lea = new LandEventArgs(land);
+                OnLandChanged(lea);
             }
         }
 
@@ -618,8 +618,8 @@ namespace FDLog.Entities
             ICallsign c = m_callsignFactory.GetCallsign(call);
             if (c.Land != null)
             {
-                EDRKlubEventArgs land1 = new EDRKlubEventArgs(c);
-                OnShowEDRKlubChanged(land1);
+                EDRKlubEventArgs ekea = new EDRKlubEventArgs(c);
+                OnShowEDRKlubChanged(ekea);
             }
         }
         public void WorkedEDRKlub(string call)
@@ -629,8 +629,8 @@ namespace FDLog.Entities
             ICallsign c = m_callsignFactory.GetCallsign(call);
             if (c.Land != null)
             {
-                EDRKlubEventArgs land1 = new EDRKlubEventArgs(c);
-                OnWorkedEDRKlubChanged(land1);
+                EDRKlubEventArgs ekea = new EDRKlubEventArgs(c);
+                OnWorkedEDRKlubChanged(ekea);
             }
         }
 
@@ -674,23 +674,23 @@ namespace FDLog.Entities
                 {
                     if (lstQSO.Count > 1)
                     {
-                        int cntEr = 0;
-                        int cntFralandsnr = 0;
+                        int cntPortabel = 0;
+                        int cntIkkePortabel = 0;
 
                         foreach (IQSO q2 in lstQSO)
                         {
                             if(q2.ErPortabel == true)
                             {
-                                cntEr++;
+                                cntPortabel++;
                             }
                             
                             if(q2.ErPortabel == false)
                             {
-                                cntFralandsnr++;
+                                cntIkkePortabel++;
                             }
                         }
 
-                        if (cntEr != lstQSO.Count && cntFralandsnr != lstQSO.Count)
+                        if (cntPortabel != lstQSO.Count && cntIkkePortabel != lstQSO.Count)
                         {
                             foreach (IQSO q2 in lstQSO)
                             {

@@ -36,13 +36,13 @@ namespace FDLog.Files
             }
         }
 
-        public bool Serialize(IFDLogSettings m_FDLogSettings, ref string errorMessage)
+        public bool Serialize(IFDLogSettings fdLogSettings, ref string errorMessage)
         {
             try
             {
                 using (FileStream fs = new FileStream(Filnavn, FileMode.Create))
                 {
-                    new XmlSerializer(typeof(FDLogSettings)).Serialize(fs, m_FDLogSettings);
+                    new XmlSerializer(typeof(FDLogSettings)).Serialize(fs, fdLogSettings);
                 }
                 return true;
             }

@@ -114,7 +114,7 @@ namespace FDLog.IO
             {
                 sb.Append(GetField("SUBMODE", "FT4"));
             }
-            sb.Append(GetField("CALL", qso.Call.Call.ToString()));
+            sb.Append(GetField("CALL", qso.Call.Call));
             sb.Append(GetField("RST_SENT", qso.SendtRST.Rst));
             sb.Append(GetField("STX", qso.SendtNr.ToString()));
             sb.Append(GetField("RST_RCVD", qso.ModtRST.Rst));
@@ -124,7 +124,7 @@ namespace FDLog.IO
             // WPX prefix of the worked call.
             if (qso.ErMultiplier)
             {
-                sb.Append(GetField("MULT", qso.Call.WpxPfx.ToString()));
+                sb.Append(GetField("MULT", qso.Call.WpxPfx));
             }           
             sb.Append(GetField("OPERATOR", qso.Operatør));
             // All fields of one contact stay on one line and the record closes with <EOR>; the
@@ -168,11 +168,9 @@ namespace FDLog.IO
         public string[] SplitMultilineField(string value)
         {
             string[] delimiter = new string[] { Environment.NewLine };
-            string[] lines = new string[6];
             // Splits on Environment.NewLine and drops empty pieces, so blank lines in the value
             // produce no fields.
-            lines = value.Split(delimiter,StringSplitOptions.RemoveEmptyEntries);
-            return lines;
+            return value.Split(delimiter,StringSplitOptions.RemoveEmptyEntries);
         }
 
         public List<IQSO> Import(string input)

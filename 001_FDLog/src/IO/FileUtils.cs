@@ -38,7 +38,6 @@ namespace FDLog.IO
         {
             // Outside a debug or IDE run, this is the executable's own folder.
             string fromDir = Application.StartupPath;
-            string homeDir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 
             // Köre i debug
             if (Application.ExecutablePath.Contains("/FDLog/bin/Debug") ||
@@ -254,10 +253,10 @@ namespace FDLog.IO
             // is passed by ref.
             fileName = @"\config.lande.xml";
             fullPath = string.Empty;
-            bool res = CTY.Common.PathFile.GetCommonPathFile(fileName, ref fullPath);
+            CTY.Common.PathFile.GetCommonPathFile(fileName, ref fullPath);
             fileName = @"\config.refprefixes.xml";
             fullPath = string.Empty;
-            res = CTY.Common.PathFile.GetCommonPathFile(fileName, ref fullPath);
+            CTY.Common.PathFile.GetCommonPathFile(fileName, ref fullPath);
         }
 	}
 }

@@ -8,6 +8,6 @@ namespace FDLog.Interfaces
     {
         IFDLogSettings Deserialize();
 
-        bool Serialize(IFDLogSettings m_FDLogSettings, ref string errorMessage);
+        bool Serialize(IFDLogSettings fdLogSettings, ref string errorMessage);
     }
 }

@@ -81,7 +81,7 @@ namespace FDLog.Interfaces
         void WorkedEDRKlub(string call);
 
         #region EDR stationer
-        bool ErEdrStation(ICallsign m_call);
+        bool ErEdrStation(ICallsign call);
         #endregion EDR stationer
         #region WkrdB4
         List<IQSO> GetQSOB4(string call, BandType band, ModeGroup modeGroup);
