@@ -8,14 +8,14 @@ namespace FDLog.IO
 {
     public class OzContestLogo
     {
-        private FontFamily fontFamliyLogo = new FontFamily("Arial");
+        private FontFamily fontFamilyLogo = new FontFamily("Arial");
         private Font fontLogoOZ;
         private Font fontLogoContest;
 
         public OzContestLogo()
         {
-            fontLogoOZ = new Font(fontFamliyLogo, 18f, FontStyle.Bold, GraphicsUnit.Point);
-            fontLogoContest = new Font(fontFamliyLogo, 14f, FontStyle.Italic, GraphicsUnit.Point);
+            fontLogoOZ = new Font(fontFamilyLogo, 18f, FontStyle.Bold, GraphicsUnit.Point);
+            fontLogoContest = new Font(fontFamilyLogo, 14f, FontStyle.Italic, GraphicsUnit.Point);
         }
     }
 }
