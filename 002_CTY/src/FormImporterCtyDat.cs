@@ -97,7 +97,7 @@ namespace CTY
             m_refPrefixes.Clear();
             m_lande.Clear();
 
-            bool mainPrefix = true;
+            bool dxccLand = true;
             while (!streamReader.EndOfStream)
             {
                 str = streamReader.ReadLine();
@@ -112,7 +112,7 @@ namespace CTY
                 Import.GetKontinent(str, out kontinent);
 
                 string mainpfx;
-                Import.GetMainPrefix(str, out mainpfx, out mainPrefix);
+                Import.GetMainPrefix(str, out mainpfx, out dxccLand);
 
                 float lattitude;
                 Import.GetLattitude(str, out lattitude);
@@ -123,7 +123,7 @@ namespace CTY
                 float utcoffset;
                 Import.GetUtcOffset(str, out utcoffset);
 
-                land = new Land(mainpfx, landenavn, kontinent, lattitude, longtitude, utcoffset, mainPrefix);
+                land = new Land(mainpfx, landenavn, kontinent, lattitude, longtitude, utcoffset, dxccLand);
                 land.DebugPrint();
 
                 m_lande.Add(land);
@@ -232,9 +232,6 @@ namespace CTY
                 while (!str.EndsWith(";"));
             }
             streamReader.Close();
-
-            int getAntalLande = m_lande.GetAntal();
-            int getAntalPrefixes = m_refPrefixes.GetAntal();
 
 
             this.BubleSortTblRefPfx();

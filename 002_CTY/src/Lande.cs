@@ -28,10 +28,10 @@ namespace CTY
         /// </summary>
         public void Serialize()
         {
-            string ConfigPathFile = string.Empty;
-            if (!PathFile.GetCommonPathFile(m_xmlfil, ref ConfigPathFile))
+            string configPathFile = string.Empty;
+            if (!PathFile.GetCommonPathFile(m_xmlfil, ref configPathFile))
                 return;
-            string configFil = ConfigPathFile + m_xmlfil;
+            string configFil = configPathFile + m_xmlfil;
             FileStream fs = new FileStream(configFil, FileMode.Create);
 
             XmlSerializer seri = new XmlSerializer(typeof(List<Land>));
@@ -58,10 +58,10 @@ namespace CTY
         {
             try
             {
-                string ConfigPathFile = string.Empty;
-                if (!PathFile.GetCommonPathFile(m_xmlfil, ref ConfigPathFile))
+                string configPathFile = string.Empty;
+                if (!PathFile.GetCommonPathFile(m_xmlfil, ref configPathFile))
                     return;
-                string configFil = ConfigPathFile + m_xmlfil;
+                string configFil = configPathFile + m_xmlfil;
                 FileStream fs = new FileStream(configFil, FileMode.Open);
 
                 XmlSerializer seri = new XmlSerializer(typeof(List<Land>));

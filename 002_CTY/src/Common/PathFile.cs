@@ -17,7 +17,7 @@ namespace CTY.Common
             sti = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\OZ1IVAs Hamradio Programs\Hamradio";
             if (!Directory.Exists(sti))
             {
-                DirectoryInfo di = Directory.CreateDirectory(sti);
+                Directory.CreateDirectory(sti);
             }
             string commonPathFile = sti + filnavn;
 

@@ -8,9 +8,9 @@ namespace CTY.IO
     {
         public static void GetUtcOffset(string linie, out float utcOffset)
         {
-            string uTcOffset = linie.Substring(61, 5).Trim();
-            uTcOffset = uTcOffset.Substring(0, uTcOffset.IndexOf(".")) + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + uTcOffset.Substring(uTcOffset.IndexOf(".") + 1);
-            utcOffset = float.Parse(uTcOffset);
+            string offset = linie.Substring(61, 5).Trim();
+            offset = offset.Substring(0, offset.IndexOf(".")) + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + offset.Substring(offset.IndexOf(".") + 1);
+            utcOffset = float.Parse(offset);
         }
 
         public static void GetLongtitude(string linie, out float longtidtude)

@@ -39,9 +39,9 @@ namespace CTY
         {
             string commonPathFile = string.Empty;
             if (!PathFile.GetCommonPathFile(m_xmlfil, ref commonPathFile)) return;
-            string m_fileName = commonPathFile + m_xmlfil;
+            string fileName = commonPathFile + m_xmlfil;
 
-            FileStream oFileStream = new FileStream(m_fileName, FileMode.Create);
+            FileStream oFileStream = new FileStream(fileName, FileMode.Create);
             System.Xml.Serialization.XmlSerializer oXmlSerializer = new XmlSerializer(typeof(List<RefPrefix>));
             try
             {
@@ -49,7 +49,7 @@ namespace CTY
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Kunne ikke gemme filen " + m_fileName + ". Grund: " + ex.Message);
+                MessageBox.Show("Kunne ikke gemme filen " + fileName + ". Grund: " + ex.Message);
                 throw;
             }
             finally
@@ -69,8 +69,8 @@ namespace CTY
                 string commonPathFile = string.Empty;
                 if (!PathFile.GetCommonPathFile(m_xmlfil, ref commonPathFile)) return;
                 RefPrefixList = new List<RefPrefix>();
-                string m_fileName = commonPathFile + m_xmlfil;
-                FileStream oFileStream = new FileStream(m_fileName, FileMode.Open);
+                string fileName = commonPathFile + m_xmlfil;
+                FileStream oFileStream = new FileStream(fileName, FileMode.Open);
                 System.Xml.Serialization.XmlSerializer oXmlSerializer = new XmlSerializer(typeof(List<RefPrefix>));
                 try
                 {
@@ -81,7 +81,7 @@ namespace CTY
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Kunne ikke læse filen " + m_fileName + ". Grund: " + ex.Message);
+                    MessageBox.Show("Kunne ikke læse filen " + fileName + ". Grund: " + ex.Message);
                 }
                 finally
                 {
