@@ -71,20 +71,14 @@ namespace FellesForms
                 {
                     FileStream fs = new FileStream(filename, FileMode.Open);
                     XmlSerializer xmlS = new XmlSerializer(typeof(Placering));
-                    Placering r = new Placering();
-
-                    r = (Placering)xmlS.Deserialize(fs);
+                    Placering r = (Placering)xmlS.Deserialize(fs);
                     fs.Close();
                     this.Location = r.Location;
                     this.Size = r.Size;
-                    r.Location = this.Location;
-                    r.Size = this.Size;
                 }
             }
             catch
             {
-                Placering r = new Placering();
-                r.Location = new Point(15, 15);
             }
         }
 
