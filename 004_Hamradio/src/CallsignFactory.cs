@@ -46,28 +46,27 @@ namespace Hamradio
             string strippedCall =StripCall(call);
 
             string errText = string.Empty;
-            bool valid =true;
             // Validation looks at the full call including any slash part, while the country lookup
             // and the prefix use the stripped call.
-            valid = Valider(call, ref errText);
+            bool valid = Valider(call, ref errText);
             CTY.Land land=null;
             if (m_ctyDataStore != null)
             {
                 land = m_ctyDataStore.GetLand(strippedCall);
             }
-            string m_wpxPfx = string.Empty;
+            string wpxPfx = string.Empty;
             if (valid)
             {
-                m_wpxPfx = GetWpxPfx(strippedCall);
+                wpxPfx = GetWpxPfx(strippedCall);
             }
-            return new Callsign(call, strippedCall, errText, valid, m_wpxPfx, land);
+            return new Callsign(call, strippedCall, errText, valid, wpxPfx, land);
         }
 
         private string GetWpxPfx(string strippedCall)
         {
             // Matches at the start either two word characters and a digit, digit, word
             // character, digit, or one word character and a digit; OZ1ABC gives OZ1, K1ABC K1.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("^(?<wpxPfx>\\w{2}\\d|\\d\\w\\d|\\w\\d)", RegexOptions.IgnoreCase|RegexOptions.Compiled);
+            Regex regex = new Regex("^(?<wpxPfx>\\w{2}\\d|\\d\\w\\d|\\w\\d)", RegexOptions.IgnoreCase|RegexOptions.Compiled);
             MatchCollection mc = regex.Matches(strippedCall);
             string wpxpfx = string.Empty;
             if (mc.Count > 0)
@@ -77,9 +76,9 @@ namespace Hamradio
             return wpxpfx;
         }
 
-        public string StripCall(string m_call)
+        public string StripCall(string call)
         {
-            string retval = m_call;
+            string retval = call;
 
             if (retval.IndexOf("/") < 0) return retval;
 

@@ -19,7 +19,7 @@ namespace Hamradio
     {
         //Variable og properties for håndtering af OwnerInfo
         //-------
-        private static OwnerInfo instance = null;	// signleton
+        private static OwnerInfo instance = null;	// singleton
         private int version = 0;
         private Callsign callsign = null;
         private string navn = string.Empty;
@@ -47,7 +47,7 @@ namespace Hamradio
         }
 
         /// <summary>
-        /// Singleton patter, hvor alle skal kalde OinfoInfo.Instance().Properties
+        /// Singleton pattern, hvor alle skal kalde OwnerInfo.Instance().Properties
         /// </summary>
         /// <returns></returns>
         public static OwnerInfo Instance()

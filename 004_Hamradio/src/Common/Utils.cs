@@ -16,7 +16,7 @@ namespace Hamradio.Common
             // Kopier fra Program Files til Common..\Hamradio, hvis filen ikke allerede findes i .\Hamradio
             sti = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\OZ1IVAs Hamradio Programs\\Hamradio";
             if (!Directory.Exists(sti)) {
-                DirectoryInfo hamradio = Directory.CreateDirectory(sti);
+                Directory.CreateDirectory(sti);
             }
 
             var filename = sti + filnavn;
@@ -53,8 +53,7 @@ namespace Hamradio.Common
         }
 
         public static float GetMHz(Enums.BandType band) {
-            float kHz = (float)GetkHz(band) / 1000;
-            return kHz;
+            return (float)GetkHz(band) / 1000;
         }
 
         public static Enums.BandType GetBandType(string band) {

@@ -4,8 +4,8 @@ namespace Hamradio.Interfaces {
     public interface ICallsignFactory {
         bool FørsteTegnErNul(string call);
         ICallsign GetCallsign(string call);
-        string StripCall(string m_call);
-        bool Valider(string m_call, ref string fejltekst);
+        string StripCall(string call);
+        bool Valider(string call, ref string fejltekst);
         void SetCtyDataStore(ICtyDataStore ctyDataStore);
     }
 }
