@@ -65,7 +65,7 @@ namespace FDLog.IO
         public void DanTekstHoved(BandType band, ModeGroup group, ref StringBuilder sb)
         {
             sb.Append("".PadLeft(7));
-            // Utils.s supplies the band label used in the section heading.
+            // Utils.GetBandTekst supplies the band label used in the section heading.
             sb.AppendLine(string.Format("{0} {1}", Utils.GetBandTekst(band), group));
             sb.AppendLine();
         }

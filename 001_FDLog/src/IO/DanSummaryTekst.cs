@@ -102,7 +102,7 @@ namespace FDLog.IO
 
             if (group == ModeGroup.CW)
             {
-                // The ?? fallback gives PadLeft an empty string when Utils.s returns null.
+                // The ?? fallback gives PadLeft an empty string when Utils.GetBandTekst returns null.
                 sb.Append((Utils.GetBandTekst(band) ?? "").PadLeft(m_margen));
                 sb.Append(string.Format(" {0}", group).PadRight(8));
             }
